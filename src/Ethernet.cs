@@ -100,7 +100,7 @@ namespace Kamerton
                     }
                     else
                     {
-                        Anna.Forms.AnnaMsgBoxCall.ShowError("При опросе сетевых настроек изделия \"Соната-ИП4\"\n"
+                        Valtevik.Forms.ValtevikMsgBoxCall.ShowError("При опросе сетевых настроек изделия \"Соната-ИП4\"\n"
                             + "получена строка\n" + str_StateResponse + "\nсвидетельствующая о нарушении протокола обмена.",
                             "Ошибка записи MAC адреса");
                         return;
@@ -398,7 +398,7 @@ namespace Kamerton
             {
                 // Unlike the field errors above, this branch does not return. The NetBIOS name is
                 // still queried after a bad reply to the first command.
-                Anna.Forms.AnnaMsgBoxCall.ShowError("При опросе сетевых настроек изделия \"Соната-ИП4.2\"\n"
+                Valtevik.Forms.ValtevikMsgBoxCall.ShowError("При опросе сетевых настроек изделия \"Соната-ИП4.2\"\n"
                     + "получена строка\n" + str_StateResponse + "\nсвидетельствующая о нарушении протокола обмена.",
                     "Ошибка связи");
             }
@@ -418,7 +418,7 @@ namespace Kamerton
             }
             else
             {
-                Anna.Forms.AnnaMsgBoxCall.ShowError("При опросе сетевых настроек (NBNS-имя) изделия \"Соната-ИП4.2\"\n"
+                Valtevik.Forms.ValtevikMsgBoxCall.ShowError("При опросе сетевых настроек (NBNS-имя) изделия \"Соната-ИП4.2\"\n"
                     + "получена строка\n" + str_StateResponse + "\nсвидетельствующая о нарушении протокола обмена.",
                     "Ошибка связи");
             }
@@ -431,7 +431,7 @@ namespace Kamerton
         /// </summary>
         private static void FormatErrorMessage(string str_StateResponse, string str_Address)
         {
-            Anna.Forms.AnnaMsgBoxCall.ShowError("При опросе сетевых настроек изделия \"Соната-ИП4\"\n"
+            Valtevik.Forms.ValtevikMsgBoxCall.ShowError("При опросе сетевых настроек изделия \"Соната-ИП4\"\n"
                             + "получена строка\n" + str_StateResponse + "\nсвидетельствующая о нарушении протокола обмена.",
                             "Ошибка записи/чтения " + str_Address);
         }
@@ -443,7 +443,7 @@ namespace Kamerton
         private void button_Write_Click(object sender, EventArgs e)
         {
             this.Enabled = false;
-            Anna.Forms.AnnaMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
+            Valtevik.Forms.ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
             this.Enabled = true;
         }
 
@@ -481,7 +481,7 @@ namespace Kamerton
         private void button_Reset_Click(object sender, EventArgs e)
         {
             this.Enabled = false;
-            Anna.Forms.AnnaMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
+            Valtevik.Forms.ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
             this.Enabled = true;
             this.Focus();
         }
@@ -493,7 +493,7 @@ namespace Kamerton
         private void checkBox_EthernetEnabled_CheckedChanged(object sender, EventArgs e)
         {
             this.Enabled = false;
-            Anna.Forms.AnnaMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
+            Valtevik.Forms.ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
             // Re-reads the flag from the device, so a box the user ticked is set back to the
             // device's state. That assignment raises this handler once more. Its second run reads
             // the same value, so Checked does not change again and the chain stops.
@@ -522,7 +522,7 @@ namespace Kamerton
             }
             else
             {
-                Anna.Forms.AnnaMsgBoxCall.ShowError("При контроле флага разрешения управления по Ethernet\nв ответ получена строка\n"
+                Valtevik.Forms.ValtevikMsgBoxCall.ShowError("При контроле флага разрешения управления по Ethernet\nв ответ получена строка\n"
                     + str_StateResponse + "\nсвидетельствующая о нарушении протокола обмена.",
                     "Ошибка контроля исполнения смены разрешения");
             }

@@ -12,25 +12,11 @@ using System.Data.OleDb;
 using System.Collections.Generic;
 using System.Net.NetworkInformation;
 using System.CodeDom.Compiler;
-using Valtevik.Messages;
-using Valtevik.I18n;
-using Valtevik.Api;
 using Valtevik.Forms;
-using Valtevik.Config;
-using Valtevik.Security;
-using Valtevik.DataBase;
-using Valtevik.Log;
-using Valtevik.Exchange;
-using Valtevik.WinServices;
-using Valtevik.Resources;
-using Valtevik.Net;
-using Valtevik.WebControls;
-using Valtevik.Utils;
 using System.Xml.XPath;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Data.Common;
-using Valtevik.Net.Exchange;
 using System.IO.Ports;
 
 

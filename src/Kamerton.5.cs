@@ -7,7 +7,6 @@ using System.Text;
 using System.Xml.Serialization;
 using System.Threading;
 using System.ServiceProcess;
-using Valtevik;
 
 using Microsoft.Win32;
 using Valtevik.Forms;

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Threading;
 using System.ServiceProcess;
 using System.Diagnostics;
-using Anna.Forms;
+using Valtevik.Forms;
 using System.IO;
 using System.Data;
 using System.ComponentModel;
@@ -26,7 +26,7 @@ namespace Kamerton
 				base.Enabled = false;
 				if (sender.Equals(radioButton_WinOn))
 				{
-					AnnaMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
+					ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
 				}
 				RefreshRowWithAddress(GetActualRow().Address);
 				bool_IsSweet = false;
@@ -135,7 +135,7 @@ namespace Kamerton
 				base.Enabled = false;
 				if (sender.Equals(radioButton_RS3On))
 				{
-					AnnaMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
+					ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
 				}
 				// Handlers are removed while Checked is set from the device state, so those
 				// changes do not re-enter this method. Any value other than "1" or "2" leaves the
@@ -165,7 +165,7 @@ namespace Kamerton
 			PwrSrcDataSet.SystemContentRow actualRow = GetActualRow();
 			if (actualRow != null)
 			{
-				ReBusEnabled(value: false);
+				ReBusEnabled(false);
 				string address = actualRow.Address;
 				if (radioButton_RS3On.Checked)
 				{
@@ -176,14 +176,14 @@ namespace Kamerton
 					NoAnswerCmd("!" + address + "22");
 				}
 				ReadTimbre(address);
-				ReBusEnabled(value: true);
+				ReBusEnabled(true);
 			}
 		}
 
 		private void button_SetDefault_Click(object sender, EventArgs e)
 		{
 			base.Enabled = false;
-			AnnaMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
+			ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
 			base.Enabled = true;
 			Focus();
 		}
@@ -219,7 +219,7 @@ namespace Kamerton
 
 		private void button_TimeRes_Click(object sender, EventArgs e)
 		{
-			ReBusEnabled(value: false);
+			ReBusEnabled(false);
 			button_TimeRes.Enabled = false;
 			// For a window title holding one of these codes, both counters below are read as
 			// minutes; otherwise they are read as seconds.
@@ -261,7 +261,7 @@ namespace Kamerton
 			}
 			else
 			{
-				AnnaMsgBoxCall.ShowError("При запросе наработки и ресурса комплекса получен ошибочный ответ:\n" + text, "Нештатное поведение");
+				ValtevikMsgBoxCall.ShowError("При запросе наработки и ресурса комплекса получен ошибочный ответ:\n" + text, "Нештатное поведение");
 			}
 			commPort_This.DiscardInBuffer();
 			commPort_This.WriteLine("7F");
@@ -295,13 +295,13 @@ namespace Kamerton
 				}
 			}
 			button_TimeRes.Enabled = true;
-			ReBusEnabled(value: true);
+			ReBusEnabled(true);
 		}
 
 		private void button_AddressDispersing_Click(object sender, EventArgs e)
 		{
 			base.Enabled = false;
-			AnnaMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
+			ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
 			base.Enabled = true;
 			Focus();
 		}
@@ -309,18 +309,18 @@ namespace Kamerton
 		private void AddressDispersing()
 		{
 			DateTime now = DateTime.Now;
-			ReBusEnabled(value: false);
+			ReBusEnabled(false);
 			bool isSecure = true;
 			int rowCount = pwrSrcDataSet.SystemContent.Rows.Count;
 			// Declining only skips the loop. The state reset and the elapsed-time box below still
 			// run.
-			if (isSecure && !AnnaMsgBoxCall.ShowConfirm("Вы нажали кнопку которая запускает\nавтоматическую процедуру устранения одинаковых адресов ТСЗИ.\nОна может занять несколько минут.\nВремя выполнения процедуры пропорционально числу ТСЗИ в системе.\nЧисло подсоединённых ТСЗИ не должно превышать 238. Число занятых адресов в настоящий момент " + rowCount + ".\n\nВы подтверждаете запуск названной процедуры?", "Нужно подтверждение"))
+			if (isSecure && !ValtevikMsgBoxCall.ShowConfirm("Вы нажали кнопку которая запускает\nавтоматическую процедуру устранения одинаковых адресов ТСЗИ.\nОна может занять несколько минут.\nВремя выполнения процедуры пропорционально числу ТСЗИ в системе.\nЧисло подсоединённых ТСЗИ не должно превышать 238. Число занятых адресов в настоящий момент " + rowCount + ".\n\nВы подтверждаете запуск названной процедуры?", "Нужно подтверждение"))
 			{
 				isSecure = false;
 			}
 			if (rowCount > 238)
 			{
-				AnnaMsgBoxCall.ShowWarning("Число занятых в настоящий момент адресов  " + rowCount + "\nпревышает пороговое число ТСЗИ (238), допускающее \nавтоматическую процедуру устранения одинаковых адресов ТСЗИ.\n\nВыполните процедуру устранения одинаковых адресов ТСЗИ\nв соответствии с подпунктами 2)...5) п.2.3.3 РЭ СПО \"Камертон\".", "Ограничение функциональности");
+				ValtevikMsgBoxCall.ShowWarning("Число занятых в настоящий момент адресов  " + rowCount + "\nпревышает пороговое число ТСЗИ (238), допускающее \nавтоматическую процедуру устранения одинаковых адресов ТСЗИ.\n\nВыполните процедуру устранения одинаковых адресов ТСЗИ\nв соответствии с подпунктами 2)...5) п.2.3.3 РЭ СПО \"Камертон\".", "Ограничение функциональности");
 			}
 			else
 			{
@@ -344,7 +344,7 @@ namespace Kamerton
 							num++;
 							if (num >= 2)
 							{
-								if (AnnaMsgBoxCall.ShowConfirm("Число занятых адресов равно\n" + rowCount + " после " + num + "\nпроцедур устранения дублирования адресов устройств.\nВыполнить ещё раз эту процедуру?", "Надо принять решение"))
+								if (ValtevikMsgBoxCall.ShowConfirm("Число занятых адресов равно\n" + rowCount + " после " + num + "\nпроцедур устранения дублирования адресов устройств.\nВыполнить ещё раз эту процедуру?", "Надо принять решение"))
 								{
 									continue;
 								}
@@ -365,9 +365,9 @@ namespace Kamerton
 			bool_IsSweet = false;
 			Address = 1;
 			UpdateIsOnline();
-			ReBusEnabled(value: true);
+			ReBusEnabled(true);
 			TimeSpan timeSpan = DateTime.Now - now;
-			AnnaMsgBoxCall.ShowMessage("Общее время выполнения процедуры\nустранения дублирования адресов ТСЗИ составило\n(с учётом контроля уникальности)\n" + timeSpan.Hours + " час " + timeSpan.Minutes + " мин " + timeSpan.Seconds + " сек", "Временная характеристика комплекса");
+			ValtevikMsgBoxCall.ShowMessage("Общее время выполнения процедуры\nустранения дублирования адресов ТСЗИ составило\n(с учётом контроля уникальности)\n" + timeSpan.Hours + " час " + timeSpan.Minutes + " мин " + timeSpan.Seconds + " сек", "Временная характеристика комплекса");
 		}
 
 		private void button_NnStop_Click(object sender, EventArgs e)

@@ -158,7 +158,7 @@ namespace Kamerton
       this.receiverDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.transmitterDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.systemContentBindingSource = new System.Windows.Forms.BindingSource(this.components);
-      this.pwrSrcDataSet_Kamerton = new Kamerton.PwrSrcDataSet();
+      this.pwrSrcDataSet_Kamerton = new global::Kamerton.PwrSrcDataSet();
       this.tabPage_UpdateDeviceList = new System.Windows.Forms.TabPage();
       this.dataGridViewDevList = new System.Windows.Forms.DataGridView();
       this.labelStringCount = new System.Windows.Forms.Label();
@@ -2396,6 +2396,11 @@ namespace Kamerton
     /// error.
     /// </summary>
     private PwrSrcDataSet pwrSrcDataSet_Kamerton;
+    /// <summary>
+    /// The same data set as pwrSrcDataSet_Kamerton, under the name the code uses.
+    /// </summary>
+    internal PwrSrcDataSet pwrSrcDataSet { get { return pwrSrcDataSet_Kamerton; } }
+    private System.ComponentModel.IContainer components = null;
     private System.Windows.Forms.DataGridView dataGridView_System;
     private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel_WorkRegime;
     private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar_Loading;
