@@ -205,6 +205,12 @@ namespace Kamerton
 			Response_Description.Add("!01SN00E3\r" , "Стек-НС1в (арт. 112м)") ;
 			Response_Description.Add("!01SN00E5\r" , "Стек-НС1в (арт. 112м)") ;	
 
+			Response_Description.Add("!01SN03C1\r" , "Пульт управления Соната-ДУ-4.3") ;
+			Response_Description.Add("!01SN03CB\r" , "Пульт управления Соната-ДУ-4.3") ;
+			Response_Description.Add("!01SN03CE\r" , "Пульт управления Соната-ДУ-4.3") ;
+			Response_Description.Add("!01SN0540\r" , "Пульт управления Соната-ДУ-4.3") ;
+			Response_Description.Add("!01SN03CD\r" , "Пульт управления Соната-ДУ-4.4") ;
+
 			//===============================================================================================
 			bool_MessageIsNeeded = false;
 			for(int int_Port_Index = 0; int_Port_Index < res_Length; int_Port_Index++ )
@@ -297,6 +303,9 @@ namespace Kamerton
 					Kamerton.startInfo.Hide();
 					if(Kamerton.commPort_This.IsOpen == false)
 						Kamerton.commPort_This.PortOnOff();
+					// The panel's port stays open, so the scan ends here: an open port's name
+					// cannot be changed.
+					break;
 				}
 				
 			}
@@ -348,10 +357,10 @@ namespace Kamerton
 			}
 
 			// The selected index points into the port-name array. With no device it stays 0, so
-			// the first port is chosen.
+			// the first port is chosen. A panel's port is already open and keeps its name.
 			try
 			{
-				if(res.Length > 0)
+				if(res.Length > 0 && !IsOpen)
 					PortName = res[int_SelectedIndex];
 			}
 			catch(Exception e)

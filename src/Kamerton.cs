@@ -15,6 +15,39 @@ namespace Kamerton
 	{
 		#region Start Form
 
+		public Kamerton()
+		{
+			InitializeComponent();
+			intArr_Bits = CreateBitsIntArr();
+			// Таблица адресов: ряд - первая цифра адреса, столбец - вторая.
+			dataGridView_CustAddresses.ColumnCount = 16;
+			for (int int_Row = 0; int_Row < 16; int_Row++)
+			{
+				object[] cells = new object[16];
+				for (int int_Col = 0; int_Col < 16; int_Col++)
+					cells[int_Col] = (int_Row * 16 + int_Col).ToString("X2");
+				dataGridView_CustAddresses.Rows.Add(cells);
+			}
+			information = new Information();
+			ethernet = new Ethernet();
+			iP3Custom = new IP3Custom();
+			iP3Custom.Owner = this;
+			сonnectionJournal = new ConnectionJournalForm();
+
+			startInfo.Show();
+			Application.DoEvents();
+			commPort_This.SelectionCommPort();
+			startInfo.Hide();
+			if (!string.IsNullOrEmpty(CommPort.str_DeviceDescription))
+			{
+				Text = CommPort.str_DeviceDescription;
+				DeviceIsFind = true;
+				if (!commPort_This.IsOpen)
+					commPort_This.PortOnOff();
+				SynchronWithPS();
+			}
+		}
+
 		private void Kamerton_Load(object sender, EventArgs e)
 		{
 			// Device-list editor mode is chosen by a substring of the window title. This branch
