@@ -4,7 +4,8 @@ lacks). It opens a pseudo-terminal, links it as /dev/ttyUSB<n> and answers each 
 command the program sends, computing every answer from the state it keeps (see PROTOCOL.md).
 
     python3 stubs/sonata_ip4.py [--id 0481] [--serial 0123456] [--link /dev/ttyUSB0]
-                                [--bus 01:0450,02:0525:3:1,...] [--blocked] [--state FILE]
+                                [--bus 02:0450,03:0525:3:1,...] [--minutes N] [--net REPLY]
+                                [--blocked] [--state FILE]
 
 A bus entry is ADDRESS:PROGRAM_ID[:STATE[:ALARM]] in hex. --state writes the unit's state and
 the commands received, as JSON, after every command.
@@ -25,7 +26,7 @@ DEFAULT_BUS = "02:0450,03:0525,04:04A0,05:0436,06:0495,07:0389,08:0487,11:0459:3
 
 
 class Device:
-    def __init__(self, address, program_id, state="2", alarm="0"):
+    def __init__(self, address, program_id, state="2", alarm="0", active_minutes=567):
         self.address = address
         self.program_id = program_id
         self.model = "1"
@@ -38,7 +39,7 @@ class Device:
         self.register = 0
         self.profile = 0
         self.total_minutes = 1234
-        self.active_minutes = 567
+        self.active_minutes = active_minutes
         self.version = 0x0102
         self.channel2 = 0
         # 50/60: channel alarms (0389) or window time (0495); 70/80: relay masks (0389)
@@ -59,13 +60,13 @@ class Unit:
         self.enabled = not args.blocked
         self.reset_needed = 1
         self.ethernet_control = 1
-        self.net = "ok,0,0012A3B4C5D6,127.0.0.1,127.0.0.1,255.0.0.0,127.0.0.1"
+        self.net = args.net
         self.netbios = "SONATA-IP4"
         self.started = time.time()
         self.bus = {}
         for entry in args.bus.split(","):
             parts = entry.split(":")
-            device = Device(parts[0].upper(), *[p.upper() for p in parts[1:]])
+            device = Device(parts[0].upper(), *[p.upper() for p in parts[1:]], active_minutes=args.minutes)
             self.bus[device.address] = device
         self.table = {}
         self.panel_list = []
@@ -247,6 +248,9 @@ def main():
     parser.add_argument("--serial", default="0123456")
     parser.add_argument("--link", default="/dev/ttyUSB0")
     parser.add_argument("--bus", default=DEFAULT_BUS)
+    parser.add_argument("--minutes", type=int, default=567, help="active time of each device")
+    parser.add_argument("--net", default="ok,0,0012A3B4C5D6,127.0.0.1,127.0.0.1,255.0.0.0,127.0.0.1",
+                        help="the reply to 27: ok,dhcp,MAC,ip,gateway,mask,dns")
     parser.add_argument("--blocked", action="store_true", help="start in normal (blocked) mode")
     parser.add_argument("--state")
     args = parser.parse_args()
