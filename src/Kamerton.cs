@@ -513,6 +513,8 @@ namespace Kamerton
 				toolStripButton_IP3Set.Visible = IsVis;
 			}
 			#endregion
+			// The toolbar takes the width of the buttons it now shows (Mono's panel does not resize it).
+			toolStrip_PS.Size = toolStrip_PS.GetPreferredSize(Size.Empty);
 		}
 
 		private void toolStripComboBox_ProfileNum_SelectedIndexChanged(object sender, EventArgs e)

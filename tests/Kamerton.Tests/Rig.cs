@@ -9,6 +9,8 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using K = Kamerton.Kamerton;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Kamerton.Tests
 {
     /// <summary>
@@ -32,11 +34,11 @@ namespace Kamerton.Tests
         /// <summary>Starts the stand-in with these options, builds the window and runs the test on it.</summary>
         public static void Run(Action<Rig> test, params string[] stubOptions)
         {
-            Run(rig => { rig.StartStub("/dev/ttyUSB0", stubOptions); rig.Open(); test(rig); });
+            Bare(rig => { rig.StartStub("/dev/ttyUSB0", stubOptions); rig.Open(); test(rig); });
         }
 
         /// <summary>Runs the test on a UI thread of its own, with the box-closing timer running.</summary>
-        public static void Run(Action<Rig> test)
+        public static void Bare(Action<Rig> test)
         {
             Exception failure = null;
             var thread = new Thread(() =>
@@ -58,10 +60,11 @@ namespace Kamerton.Tests
 
         public void StartStub(string link, params string[] options)
         {
-            var args = new List<string> { Path.Combine(Root, "stubs", "sonata_ip4.py"), "--link", link, "--state", stateFile };
+            string state = stubs.Count == 0 ? stateFile : Path.GetTempFileName();
+            var args = new List<string> { Path.Combine(Root, "stubs", "sonata_ip4.py"), "--link", link, "--state", state };
             args.AddRange(options);
             var info = new ProcessStartInfo("python3", string.Join(" ", args.Select(a => "\"" + a + "\"")))
-            { UseShellExecute = false };
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             stubs.Add(Process.Start(info));
             var until = DateTime.Now.AddSeconds(10);
             while (!File.Exists(link) && DateTime.Now < until)
@@ -116,7 +119,7 @@ namespace Kamerton.Tests
             var port = (CommPort)typeof(K).GetField("commPort_This", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             if (port.IsOpen)
                 port.Close();
-            foreach (Process stub in stubs)
+            foreach (Process stub in stubs.Where(stub => !stub.HasExited))
             {
                 stub.Kill();
                 stub.WaitForExit();
