@@ -272,6 +272,8 @@ def main():
                 if not line:
                     continue
                 unit.log.append(line)
+                # the unit answers after the command has gone down the line, never at once
+                time.sleep(0.01)
                 os.write(master, (unit.answer(line) + "\r").encode("cp1251"))
                 if args.state:
                     unit.dump(args.state)

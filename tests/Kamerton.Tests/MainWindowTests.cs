@@ -149,11 +149,11 @@ namespace Kamerton.Tests
                 rig.Diagnostic();
                 rig.Get<ToolStripButton>("toolStripButton_ShowHideToggle").Checked = true;
                 Application.DoEvents();
-                var sent = rig.Sent(() => rig.Get<ToolStripComboBox>("toolStripComboBox_ProfileNum").SelectedIndex = 2);
-                Assert.Equal(new[] { "!002A", "!0021" }, sent.Take(2));
-                Assert.Equal("2", rig.Device("04", "profile"));
-                Assert.Equal("2", Row(rig, "04").Profile);
-                Assert.StartsWith("Настройка №: 3;", Row(rig, "04").Description);
+                var sent = rig.Sent(() => rig.Get<ToolStripComboBox>("toolStripComboBox_ProfileNum").SelectedIndex = 4);
+                Assert.Equal(new[] { "!004A", "!0021" }, sent.Take(2));
+                Assert.Equal("4", rig.Device("04", "profile"));
+                Assert.Equal("4", Row(rig, "04").Profile);
+                Assert.StartsWith("Настройка №: 5;", Row(rig, "04").Description);
             });
         }
 

@@ -1,0 +1,137 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Kamerton.Tests
+{
+    /// <summary>Jobs 16 to 21: the "Complex" tab and the dialogs.</summary>
+    public class ComplexAndDialogTests
+    {
+        private static string TempDirectory()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+            return dir;
+        }
+
+        [Fact]
+        public void SystemTableIsBoundAndSavedToDatedFile()
+        {
+            Rig.Run(rig =>
+            {
+                rig.Diagnostic();
+                var grid = rig.Get<DataGridView>("dataGridView_System");
+                Assert.Equal(8, grid.Rows.Count);
+                Assert.Equal("0525", grid.Rows[1].Cells["programIDDataGridViewTextBoxColumn"].Value);
+                string dir = TempDirectory();
+                rig.Click("button_SaveFullTable_Click");
+                string[] lines = File.ReadAllLines(Directory.GetFiles(dir, "*=ТаблицаНастроекКомплекса.txt").Single());
+                Assert.Equal("Адрес || ID  || Описание настроек", lines[2]);
+                Assert.StartsWith("02 || 0450 || Настройка №: 1;", lines[4]);
+                Assert.Equal(12, lines.Count(line => line.Contains(" || ")) + 3);
+                Assert.StartsWith("Успех при сохранении файла", rig.Boxes.Single());
+            });
+        }
+
+        [Fact]
+        public void WorkingTimeAndResourceOfComplex()
+        {
+            Rig.Run(rig =>
+            {
+                Assert.Equal(new[] { "78", "7F" }, rig.Sent(() => rig.Click("button_TimeRes_Click")));
+                Assert.Equal("Наработка = 2 час. 0 мин. (1 час. 0 мин.)", rig.Get<TextBox>("textBox_TimeRes").Text);
+            });
+        }
+
+        [Fact]
+        public void ConnectionJournalOpensAndSaves()
+        {
+            Rig.Run(rig =>
+            {
+                rig.Click("button_ConnectionJournal_Click");
+                var journal = (ConnectionJournalForm)rig.Dialogs.Single();
+                Assert.Same(rig.Form, journal.Owner);
+                string dir = TempDirectory();
+                Rig.Call(journal, "button_SaveConnectionJournal_Click", null, EventArgs.Empty);
+                string[] lines = File.ReadAllLines(Directory.GetFiles(dir, "*=ЖурналПодключенийУстройствУправления.txt").Single());
+                Assert.StartsWith("Журнал подключений устройств управления", lines[0]);
+                Assert.Equal(4, lines.Length);
+                Assert.StartsWith("Успех при сохранении файла", rig.Boxes.Single());
+            });
+        }
+
+        [Fact]
+        public void EthernetSettingsAreReadAndChangesAreTestVersion()
+        {
+            Rig.Run(rig =>
+            {
+                string read = null;
+                rig.OnDialog = dialog => read = string.Join(";", new[] { "sip1", "sip4", "gwip1", "sn1", "dns4" }
+                    .Select(name => ((NumericUpDown)Rig.Member(dialog, "numericUpDown_" + name)).Value)) +
+                    ";" + ((TextBox)Rig.Member(dialog, "textBox_MACAddress")).Text + ";" + ((TextBox)Rig.Member(dialog, "textBox_NBNS")).Text.Trim() +
+                    ";" + ((CheckBox)Rig.Member(dialog, "checkBox_EthernetEnabled")).Checked;
+                Assert.Equal(new[] { "27", "59", "79", "79" }, rig.Sent(() => rig.Click("toolStripButton_ShowEthernet_Click")));
+                Assert.Equal("127;2;127;255;1;0012A3B4C5D6;SONATA-IP4;True", read);
+                Assert.Equal("Специфика тест-версии: В тест-версии изменения настроек запрещены!", rig.Boxes.Single());
+
+                var ethernet = rig.Get<Ethernet>("ethernet");
+                Rig.Call(ethernet, "button_MACShow_Click", null, EventArgs.Empty);
+                Assert.Equal("Скрыть дополнительные настройки", ((Button)Rig.Member(ethernet, "button_MACShow")).Text);
+                Rig.Call(ethernet, "button_MACShow_Click", null, EventArgs.Empty);
+                Assert.Equal("Показать дополнительные настройки", ((Button)Rig.Member(ethernet, "button_MACShow")).Text);
+                Assert.Empty(rig.Sent(() =>
+                {
+                    Rig.Call(ethernet, "button_Write_Click", null, EventArgs.Empty);
+                    Rig.Call(ethernet, "button_Reset_Click", null, EventArgs.Empty);
+                }));
+                Assert.Equal(3, rig.Boxes.Count(box => box.StartsWith("Специфика тест-версии")));
+            }, "--net", "ok,0,0012A3B4C5D6,127.0.0.2,127.0.0.1,255.0.0.0,127.0.0.1");
+        }
+
+        [Fact]
+        public void IP4SettingsCompareAndFixTheComposition()
+        {
+            Rig.Run(rig =>
+            {
+                rig.Diagnostic();
+                // The window is activated as a user's click does it (Xvfb has no window manager to do it).
+                rig.OnDialog = dialog => Rig.Call(dialog, "IP3Custom_Activated", dialog, EventArgs.Empty);
+                var sent = rig.Sent(() => rig.Click("toolStripButton_IP3Set_Click"));
+                Assert.Equal("17", sent[0]);
+                Assert.Equal(255, sent.Count(command => command.StartsWith("65,")));
+                var custom = rig.Get<IP3Custom>("iP3Custom");
+                Assert.Same(custom, rig.Dialogs.Single());
+                Assert.True(((RadioButton)Rig.Member(custom, "radioButton_SysCtrlOff")).Checked);
+
+                sent = rig.Sent(() => Rig.Call(custom, "button_SysCtrlRefresh_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { "67", "66,02,0450,1", "65,02" }, sent.Take(3));
+                var table = (System.Collections.Generic.Dictionary<string, object>)rig.State["table"];
+                Assert.Equal(8, table.Count);
+                Assert.Equal("0487", ((System.Collections.ArrayList)table["08"])[0]);
+
+                Assert.Empty(rig.Sent(() => Rig.Call(custom, "radioButton_SysCtrlOn_CheckedChanged", Rig.Member(custom, "radioButton_SysCtrlOn"), EventArgs.Empty)));
+                Assert.Equal(2, rig.Boxes.Count(box => box.StartsWith("Специфика тест-версии")));
+                Assert.Equal(1, Convert.ToInt32(rig.State["reset_needed"]));
+            });
+        }
+
+        [Fact]
+        public void OutputVoltageOfSelectedIP4()
+        {
+            Rig.Run(rig =>
+            {
+                rig.Diagnostic();
+                Assert.Contains("3F", rig.Sent(() => rig.Select("08")));
+                var label = rig.Get<Label>("label_IP4OutVoltage");
+                Assert.True(label.Visible);
+                Assert.Equal("Напряжение на выходном разъёме 12.2 В", label.Text);
+                Assert.IsType<IP3Custom>(rig.Dialogs.Single());
+                rig.Select("02");
+                Assert.False(label.Visible);
+            });
+        }
+    }
+}
