@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Kamerton.Tests
+{
+    /// <summary>Job 22: the device-list editor of a ДУ-4.x panel.</summary>
+    public class PanelTests
+    {
+        [Fact]
+        public void EmbeddedListIsWrittenToPanelReadBackAndSaved()
+        {
+            Rig.Bare(rig =>
+            {
+                string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                Directory.CreateDirectory(dir);
+                Environment.CurrentDirectory = dir;
+                rig.StartStub("/dev/ttyUSB0", "--id", "03CB");
+                rig.Open();
+                Assert.StartsWith("Пульт управления Соната-ДУ-4.3[/dev/ttyUSB0]", rig.Form.Text);
+                var table = rig.Get<DeviceList>("DevList").DeviceTable;
+                Assert.Equal(7, table.Rows.Count);
+                Assert.Equal("2412011200Kamerton", rig.Get<TextBox>("textBox_FileName").Text);
+                Assert.Equal(new[] { "&M01S", "#M01C", "#H04500A00СВ-4Б", "#H04530200СВ-4Б1" }, rig.Log.Skip(2).Take(4));
+                Assert.StartsWith("Надо принять решение: Список устройств нуждается в обновлении!", rig.Boxes[0]);
+                Assert.Equal("Успех операции: Запись списка устройств выполнена успешно!", rig.Boxes[1]);
+                Assert.Equal(7, ((System.Collections.ArrayList)rig.State["panel_list"]).Count);
+                Assert.Equal("#M01E2412011200Kamerton", rig.Log.Last());
+
+                rig.Answer = title => DialogResult.No;
+                rig.Click("buttonStrRead_Click");
+                Assert.StartsWith("Надо принять решение: Список устройств НЕ нуждается в обновлении!", rig.Boxes.Last());
+                Assert.StartsWith("07", rig.Get<Label>("labelStringCount").Text);
+
+                rig.Click("button_FindDU43_Click");
+                Assert.Equal("ДУ4.3 подсоединён.", rig.Get<Button>("button_FindDU43").Text);
+
+                rig.Click("buttonSaveList_Click");
+                var saved = new DeviceList();
+                saved.DeviceTable.ReadXml(Path.Combine(dir, "DeviceList.xml"));
+                Assert.Equal(7, saved.DeviceTable.Rows.Count);
+                Assert.EndsWith("FileCode2412011200Kamerton", (string)saved.DeviceTable.Rows[0]["Notes"]);
+            });
+        }
+    }
+}
