@@ -9,14 +9,6 @@ namespace Kamerton.Tests
     /// <summary>Jobs 16 to 21: the "Complex" tab and the dialogs.</summary>
     public class ComplexAndDialogTests
     {
-        private static string TempDirectory()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
-            return dir;
-        }
-
         [Fact]
         public void SystemTableIsBoundAndSavedToDatedFile()
         {
@@ -26,7 +18,7 @@ namespace Kamerton.Tests
                 var grid = rig.Get<DataGridView>("dataGridView_System");
                 Assert.Equal(8, grid.Rows.Count);
                 Assert.Equal("0525", grid.Rows[1].Cells["programIDDataGridViewTextBoxColumn"].Value);
-                string dir = TempDirectory();
+                string dir = Rig.TempDirectory();
                 rig.Click("button_SaveFullTable_Click");
                 string[] lines = File.ReadAllLines(Directory.GetFiles(dir, "*=ТаблицаНастроекКомплекса.txt").Single());
                 Assert.Equal("Адрес || ID  || Описание настроек", lines[2]);
@@ -54,7 +46,7 @@ namespace Kamerton.Tests
                 rig.Click("button_ConnectionJournal_Click");
                 var journal = (ConnectionJournalForm)rig.Dialogs.Single();
                 Assert.Same(rig.Form, journal.Owner);
-                string dir = TempDirectory();
+                string dir = Rig.TempDirectory();
                 Rig.Call(journal, "button_SaveConnectionJournal_Click", null, EventArgs.Empty);
                 string[] lines = File.ReadAllLines(Directory.GetFiles(dir, "*=ЖурналПодключенийУстройствУправления.txt").Single());
                 Assert.StartsWith("Журнал подключений устройств управления", lines[0]);

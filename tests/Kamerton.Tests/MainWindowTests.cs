@@ -19,7 +19,14 @@ namespace Kamerton.Tests
         {
             Rig.Run(rig =>
             {
+                var information = rig.Get<Information>("information");
+                bool shown = false;
+                var probe = new Timer { Interval = 20 };
+                probe.Tick += (s, e) => shown |= information.Visible;
+                probe.Start();
                 var sent = rig.Sent(rig.Diagnostic);
+                probe.Stop();
+                Assert.True(shown);
                 Assert.Equal(new[] { "!0021", "!0031" }, sent.Take(2));
                 Assert.Contains("!1031", sent);
                 var table = rig.Get<PwrSrcDataSet>("pwrSrcDataSet");
@@ -28,7 +35,6 @@ namespace Kamerton.Tests
                 Assert.Equal(new[] { "0450", "1", "2", "0", "5", "3012013" }, new[] { noise.ProgramID, noise.Model, noise.State, noise.Profile, noise.Volume, noise.Timbre });
                 Assert.Contains("Класс: Активный вибровозбудитель шума (0450)", noise.Description);
                 Assert.Equal(new[] { "3", "1" }, new[] { Row(rig, "11").State, Row(rig, "11").Alarm });
-                var information = rig.Get<Information>("information");
                 Assert.Equal("8", information.label_AllOccupyAddress.Text);
                 Assert.False(information.Visible);
                 Assert.Equal("Занято 8 адресов", rig.Get<ToolStripStatusLabel>("toolStripStatusLabel_AddressBusyCount").Text);
@@ -43,7 +49,6 @@ namespace Kamerton.Tests
                 var table = rig.Get<PwrSrcDataSet>("pwrSrcDataSet");
                 table.AddNewRow("50");
                 table.AddNewRow("60");
-                rig.Answer = title => table.CurrAddress == "50" ? DialogResult.No : DialogResult.Yes;
                 rig.Answer = title => rig.Boxes.Last().Contains("\n50\n") ? DialogResult.No : DialogResult.Yes;
                 Assert.True((bool)rig.Call("WhichAddressIsBusy"));
                 Assert.Equal(2, rig.Boxes.Count(box => box.Contains("не ответило при групповом опросе")));

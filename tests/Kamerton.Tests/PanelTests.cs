@@ -14,9 +14,15 @@ namespace Kamerton.Tests
         {
             Rig.Bare(rig =>
             {
-                string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-                Directory.CreateDirectory(dir);
-                Environment.CurrentDirectory = dir;
+                string dir = Rig.TempDirectory();
+                int progress = -1;
+                rig.Answer = title =>
+                {
+                    // The progress window is still open when the end of writing is reported.
+                    foreach (var window in Application.OpenForms.OfType<ProgressBar>())
+                        progress = window.progressBar_DeviceList.Value;
+                    return DialogResult.Yes;
+                };
                 rig.StartStub("/dev/ttyUSB0", "--id", "03CB");
                 rig.Open();
                 Assert.StartsWith("Пульт управления Соната-ДУ-4.3[/dev/ttyUSB0]", rig.Form.Text);
@@ -26,6 +32,7 @@ namespace Kamerton.Tests
                 Assert.Equal(new[] { "&M01S", "#M01C", "#H04500A00СВ-4Б", "#H04530200СВ-4Б1" }, rig.Log.Skip(2).Take(4));
                 Assert.StartsWith("Надо принять решение: Список устройств нуждается в обновлении!", rig.Boxes[0]);
                 Assert.Equal("Успех операции: Запись списка устройств выполнена успешно!", rig.Boxes[1]);
+                Assert.Equal(100, progress);
                 Assert.Equal(7, ((System.Collections.ArrayList)rig.State["panel_list"]).Count);
                 Assert.Equal("#M01E2412011200Kamerton", rig.Log.Last());
 

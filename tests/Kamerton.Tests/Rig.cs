@@ -201,6 +201,15 @@ namespace Kamerton.Tests
             Get<ToolStripButton>("toolStripButton_Diagnostic").PerformClick();
         }
 
+        /// <summary>A new empty folder as the current one, for the files the program writes.</summary>
+        public static string TempDirectory()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+            return dir;
+        }
+
         private static string FindRoot()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
