@@ -15,6 +15,8 @@ import json
 import os
 import pty
 import random
+import signal
+import sys
 import time
 import tty
 
@@ -255,6 +257,7 @@ def main():
     parser.add_argument("--state")
     args = parser.parse_args()
     unit = Unit(args)
+    signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))  # the link is removed on a plain kill too
     master, slave = pty.openpty()
     tty.setraw(slave)
     if os.path.lexists(args.link):
