@@ -9,8 +9,6 @@ namespace Kamerton
     /// </summary>
     public class PwrSrcDataSet : DataSet
     {
-        private string str_CurrAddress = "";
-
         public PwrSrcDataSet()
         {
             SystemContent = new SystemContentDataTable();
@@ -29,23 +27,19 @@ namespace Kamerton
         /// </summary>
         public string ErrorMessage { get; private set; } = "";
 
-        public string CurrAddress
-        {
-            get { return str_CurrAddress; }
-            set { str_CurrAddress = value; }
-        }
+        public string CurrAddress { get; set; } = "";
 
         /// <summary>
         /// Строка устройства с адресом CurrAddress, null если устройства нет
         /// </summary>
         public SystemContentRow CurrRow
         {
-            get { return Array.Find(AllRows, row => row.Address == str_CurrAddress); }
+            get { return Array.Find(AllRows, row => row.Address == CurrAddress); }
         }
 
         public int ThisAddressRowCount
         {
-            get { return Array.FindAll(AllRows, row => row.Address == str_CurrAddress).Length; }
+            get { return Array.FindAll(AllRows, row => row.Address == CurrAddress).Length; }
         }
 
         public SystemContentRow[] AllRows
@@ -76,7 +70,8 @@ namespace Kamerton
         public bool IsOnLine(string str_Address)
         {
             CurrAddress = str_Address;
-            return CurrRow != null && CurrState != "0" && CurrState != "";
+            string str_State = CurrState;
+            return str_State != "0" && str_State != "";
         }
 
         public bool IsOnLineAndAlarm(string str_Address)
