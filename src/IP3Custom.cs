@@ -103,7 +103,10 @@ namespace Kamerton
 
         private void IP3Custom_Load(object sender, EventArgs e)
         {
+            // Detached so that showing the unit's flag does not run the test-version guard.
+            checkBox_ResetNeeded.CheckedChanged -= checkBox_ResetNeeded_CheckedChanged;
             checkBox_ResetNeeded.Checked = ResetNeeded;
+            checkBox_ResetNeeded.CheckedChanged += checkBox_ResetNeeded_CheckedChanged;
         }
 
         private void IP3Custom_FormClosing(object sender, FormClosingEventArgs e)
@@ -357,6 +360,8 @@ namespace Kamerton
 
             }
 
+            // Mono draws no text in a cell lower than its font's line: the rows fit the 16 pt address font.
+            dataGridViewAdressFactFix.RowTemplate.Height = 30;
             dataGridViewAdressFactFix.DataSource = dataTableToShadowDiff;
             dataGridViewAdressFactFix.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewAdressFactFix.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;

@@ -1,13 +1,14 @@
 #!/usr/bin/env python3
 """Stand-in for the "Соната-ИП4" control unit and the devices on its bus (a device this machine
 lacks). It opens a pseudo-terminal, links it as /dev/ttyUSB<n> and answers each "\\r"-terminated
-command the program sends, computing every answer from the state it keeps (see PROTOCOL.md).
+command the program sends, computing every answer from the state it keeps.
 
     python3 stubs/sonata_ip4.py [--id 0481] [--serial 0123456] [--link /dev/ttyUSB0]
                                 [--bus 02:0450,03:0525:3:1,...] [--minutes N] [--net REPLY]
-                                [--blocked] [--state FILE]
+                                [--table 02:0450:1,...] [--blocked] [--state FILE]
 
-A bus entry is ADDRESS:PROGRAM_ID[:STATE[:ALARM]] in hex. --state writes the unit's state and
+A bus entry is ADDRESS:PROGRAM_ID[:STATE[:ALARM]] in hex; a --table entry, ADDRESS:PROGRAM_ID:MODEL,
+is a row of the composition the unit holds recorded at start (answered by 65). --state writes the unit's state and
 the commands received, as JSON, after every command.
 """
 import argparse
@@ -71,6 +72,9 @@ class Unit:
             device = Device(parts[0].upper(), *[p.upper() for p in parts[1:]], active_minutes=args.minutes)
             self.bus[device.address] = device
         self.table = {}
+        for entry in filter(None, args.table.upper().split(",")):
+            address, program_id, model = entry.split(":")
+            self.table[address] = (program_id, model)
         self.panel_list = []
         self.panel_stamp = ""
         self.session = None
@@ -253,6 +257,7 @@ def main():
     parser.add_argument("--minutes", type=int, default=567, help="active time of each device")
     parser.add_argument("--net", default="ok,0,0012A3B4C5D6,127.0.0.1,127.0.0.1,255.0.0.0,127.0.0.1",
                         help="the reply to 27: ok,dhcp,MAC,ip,gateway,mask,dns")
+    parser.add_argument("--table", default="", help="the recorded composition: ADDRESS:PROGRAM_ID:MODEL,...")
     parser.add_argument("--blocked", action="store_true", help="start in normal (blocked) mode")
     parser.add_argument("--state")
     args = parser.parse_args()

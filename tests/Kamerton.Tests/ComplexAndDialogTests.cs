@@ -89,25 +89,41 @@ namespace Kamerton.Tests
             Rig.Run(rig =>
             {
                 rig.Diagnostic();
-                // The window is activated as a user's click does it (Xvfb has no window manager to do it).
-                rig.OnDialog = dialog => Rig.Call(dialog, "IP3Custom_Activated", dialog, EventArgs.Empty);
-                var sent = rig.Sent(() => rig.Click("toolStripButton_IP3Set_Click"));
-                Assert.Equal("17", sent[0]);
-                Assert.Equal(255, sent.Count(command => command.StartsWith("65,")));
+                rig.Get<ToolStripButton>("toolStripButton_ShowHideToggle").Checked = true;
                 var custom = rig.Get<IP3Custom>("iP3Custom");
+                var button = (Button)Rig.Member(custom, "button_SysCtrlRefresh");
+                string[] listed = null;
+                bool buttonShown = false, matchShown = false;
+                System.Collections.Generic.List<string> fix = null;
+                rig.OnDialog = dialog =>
+                {
+                    // Xvfb has no window manager to activate the window as a user's click does.
+                    Rig.Call(dialog, "OnActivated", EventArgs.Empty);
+                    var grid = (DataGridView)Rig.Member(custom, "dataGridViewAdressFactFix");
+                    listed = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>().Select(row => (string)row[0]).ToArray();
+                    buttonShown = grid.Visible && button.Visible;
+                    fix = rig.Sent(button.PerformClick);
+                    matchShown = ((Label)Rig.Member(custom, "label_Match")).Visible && ((Label)Rig.Member(custom, "label_NoDiff")).Visible;
+                };
+                var sent = rig.Sent(rig.Get<ToolStripButton>("toolStripButton_IP3Set").PerformClick);
                 Assert.Same(custom, rig.Dialogs.Single());
-                Assert.True(((RadioButton)Rig.Member(custom, "radioButton_SysCtrlOff")).Checked);
-
-                sent = rig.Sent(() => Rig.Call(custom, "button_SysCtrlRefresh_Click", null, EventArgs.Empty));
-                Assert.Equal(new[] { "67", "66,02,0450,1", "65,02" }, sent.Take(3));
+                Assert.Empty(rig.Boxes);
+                Assert.Equal("17", sent[0]);
+                var box = (CheckBox)Rig.Member(custom, "checkBox_ResetNeeded");
+                Assert.True(box.Checked);
+                Assert.Equal(new[] { "03", "20" }, listed);
+                Assert.True(buttonShown);
+                Assert.Equal(new[] { "67", "66,02,0450,1", "65,02", "66,03,0525,1", "65,03" }, fix);
                 var table = (System.Collections.Generic.Dictionary<string, object>)rig.State["table"];
-                Assert.Equal(8, table.Count);
-                Assert.Equal("0487", ((System.Collections.ArrayList)table["08"])[0]);
+                Assert.Equal(new[] { "02", "03" }, table.Keys.OrderBy(key => key));
+                Assert.Equal(new object[] { "0525", "1" }, ((System.Collections.ArrayList)table["03"]).ToArray());
+                Assert.True(matchShown);
 
-                Assert.Empty(rig.Sent(() => Rig.Call(custom, "radioButton_SysCtrlOn_CheckedChanged", Rig.Member(custom, "radioButton_SysCtrlOn"), EventArgs.Empty)));
-                Assert.Equal(2, rig.Boxes.Count(box => box.StartsWith("Специфика тест-версии")));
-                Assert.Equal(1, Convert.ToInt32(rig.State["reset_needed"]));
-            });
+                // A user's own change of the flag shows the notice and is undone.
+                Assert.Empty(rig.Sent(() => box.Checked = false));
+                Assert.True(box.Checked);
+                Assert.StartsWith("Специфика тест-версии", rig.Boxes.Single());
+            }, "--bus", "02:0450,03:0525", "--table", "02:0450:1,03:0526:1,20:0459:1");
         }
 
         [Fact]
