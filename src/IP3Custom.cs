@@ -99,6 +99,8 @@ namespace Kamerton
         public IP3Custom()
         {
             InitializeComponent();
+            // Mono draws no text in a cell lower than its font's line: the rows fit the 16 pt address font.
+            dataGridViewAdressFactFix.RowTemplate.Height = 30;
         }
 
         private void IP3Custom_Load(object sender, EventArgs e)
@@ -360,8 +362,6 @@ namespace Kamerton
 
             }
 
-            // Mono draws no text in a cell lower than its font's line: the rows fit the 16 pt address font.
-            dataGridViewAdressFactFix.RowTemplate.Height = 30;
             dataGridViewAdressFactFix.DataSource = dataTableToShadowDiff;
             dataGridViewAdressFactFix.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewAdressFactFix.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
