@@ -487,16 +487,15 @@ namespace Kamerton
         }
 
         /// <summary>
-        /// Runs on every change of Checked, including changes made in code by
-        /// UpdateFlagCtrlEthernet during Load.
+        /// Runs on a user's change of Checked; UpdateFlagCtrlEthernet sets the box with this
+        /// handler detached.
         /// </summary>
         private void checkBox_EthernetEnabled_CheckedChanged(object sender, EventArgs e)
         {
             this.Enabled = false;
             Valtevik.Forms.ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
             // Re-reads the flag from the device, so a box the user ticked is set back to the
-            // device's state. That assignment raises this handler once more. Its second run reads
-            // the same value, so Checked does not change again and the chain stops.
+            // device's state.
             UpdateFlagCtrlEthernet();
             this.Enabled = true;
             this.Focus();
@@ -518,7 +517,9 @@ namespace Kamerton
                 // Needs a reply of at least four characters. An exact "ok," would make
                 // Substring(3, 1) throw.
                 string str_temp = str_StateResponse.Substring(3, 1);
+                checkBox_EthernetEnabled.CheckedChanged -= checkBox_EthernetEnabled_CheckedChanged;
                 checkBox_EthernetEnabled.Checked = ((str_temp == "1") ? true : false);
+                checkBox_EthernetEnabled.CheckedChanged += checkBox_EthernetEnabled_CheckedChanged;
             }
             else
             {

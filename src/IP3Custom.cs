@@ -13,8 +13,8 @@ namespace Kamerton
     {
         /// <summary>
         /// Every read costs a serial exchange: command "17" must come back as exactly "ok,0" or
-        /// "ok,1". On any other reply the message is shown and the last cached value is returned,
-        /// which starts as true.
+        /// "ok,1". On any other reply, or none, the message is shown and the last cached value is
+        /// returned, which starts as true.
         /// </summary>
         public bool ResetNeeded
         {
@@ -28,7 +28,7 @@ namespace Kamerton
                 // reply to this command.
                 Kamerton.commPort_This.DiscardInBuffer();
                 Kamerton.commPort_This.WriteLine("17");
-                string str_ResetNeeded = Kamerton.commPort_This.ReadLine();
+                string str_ResetNeeded = ReadReply();
                 if ((str_ResetNeeded.Length == 4) &&
                     (str_ResetNeeded.StartsWith("ok,")))
                 {
@@ -67,7 +67,7 @@ namespace Kamerton
                 Kamerton.commPort_This.DiscardInBuffer();
                 // Sends "18,1" or "18,0". Only a reply starting with "ok" counts as success.
                 Kamerton.commPort_This.WriteLine("18," + ResetNeeded_Str + "\r");
-                string answer = Kamerton.commPort_This.ReadLine();
+                string answer = ReadReply();
                 if (!answer.StartsWith("ok"))
                 {
                     ValtevikMsgBoxCall.ShowError("При записи атрибута ResetNeeded \"Соната-ИП4\"" +
@@ -149,7 +149,7 @@ namespace Kamerton
             Kamerton.commPort_This.WriteLine("67");
             int iReadTimeout_ = Kamerton.commPort_This.ReadTimeout;
             Kamerton.commPort_This.ReadTimeout = iReadTimeout_ * 10;
-            string str_ClearIdModTableResult = Kamerton.commPort_This.ReadLine();
+            string str_ClearIdModTableResult = ReadReply();
             Kamerton.commPort_This.ReadTimeout = iReadTimeout_;
             if (str_ClearIdModTableResult.StartsWith("ok"))
             {
@@ -197,7 +197,7 @@ namespace Kamerton
                 AdrIdMod = row.Address + "," + row.ProgramID + "," + row.Model;
                 // Writes "66,address,id,model", for example "66,0A,012,3".
                 Kamerton.commPort_This.WriteLine("66," + AdrIdMod);
-                string str_Answer = Kamerton.commPort_This.ReadLine();
+                string str_Answer = ReadReply();
                 if (!str_Answer.StartsWith("ok"))
                 {
                     ValtevikMsgBoxCall.ShowError("При записи данных " + AdrIdMod +
@@ -213,7 +213,7 @@ namespace Kamerton
                 // контрольное чтение записанных данных
                 Kamerton.commPort_This.DiscardInBuffer();
                 Kamerton.commPort_This.WriteLine("65," + row.Address);
-                str_Answer = Kamerton.commPort_This.ReadLine();
+                str_Answer = ReadReply();
                 // The device answers the id without leading zeros, so at most three are stripped
                 // before comparing. For example "0007" becomes "7", and "0000" becomes "0".
                 string strModIdMod = row.ProgramID;                         // идентификатор_модификации_ТСЗИ без незначащих левых нулей (не более трёх)
@@ -262,14 +262,13 @@ namespace Kamerton
 
         /// <summary>
         /// Scans addresses 1 to 255 and compares what the device holds with the recorded set. It
-        /// returns at once if nothing changed since the last scan. When a scan is forced, it first
-        /// remembers the dataset change time.
+        /// returns at once if nothing changed since the last scan. Before a scan it remembers the
+        /// dataset change time.
         /// </summary>
         private void SysCtrlDetection()
         {
             PwrSrcDataSet ds = ((Kamerton)Owner).pwrSrcDataSet;
-            if (NeededRefresh) DateTimeFactRefresh = ds.DateTimeChanged;
-            else if (DateTimeFactRefresh < ds.DateTimeChanged) NeededRefresh = true;
+            if (NeededRefresh || (DateTimeFactRefresh < ds.DateTimeChanged)) DateTimeFactRefresh = ds.DateTimeChanged;
             else return;
             
             bool HasDifference = false;
@@ -339,14 +338,16 @@ namespace Kamerton
                 }
                 else                                    // ok и в ипшке есть устройство
                 {
+                    // The id is read from index 3 up to the next comma, and the model is the
+                    // single character after it. For example "ok,12,3" gives id "12" and model
+                    // "3". A reply without them (none came, or it is cut short) is left out.
+                    int firstComma = rec_IdModel.IndexOf(",", Math.Min(3, rec_IdModel.Length));
+                    if ((firstComma < 3) || (firstComma + 1 == rec_IdModel.Length)) continue;
+
                     // Any occupied device cell marks control as on, which drives the radio buttons
                     // below.
                     HasDifference = true;               // даже если совпадает с адресной таблицей
 
-                    // The id is read from index 3 up to the next comma, and the model is the
-                    // single character after it. For example "ok,12,3" gives id "12" and model
-                    // "3".
-                    int firstComma = rec_IdModel.IndexOf(",", 3);
                     diff_IDfact = rec_IdModel.Substring(3, firstComma - 3);
                     diff_ModelFact = rec_IdModel.Substring(firstComma + 1, 1);
 
@@ -354,7 +355,7 @@ namespace Kamerton
                     {
                         dataTableToShadowDiff.Rows.Add(new string[] { diff_Adr, spr_ID, spr_Model, diff_IDfact, diff_ModelFact });
                     }
-                    else if (!spr_ID.EndsWith(diff_IDfact) || (spr_Model != diff_ModelFact))
+                    else if ((diff_IDfact.PadLeft(spr_ID.Length, '0') != spr_ID) || (spr_Model != diff_ModelFact))
                     {
                         dataTableToShadowDiff.Rows.Add(new string[] { diff_Adr, spr_ID, spr_Model, diff_IDfact, diff_ModelFact });
                     }
@@ -447,13 +448,14 @@ namespace Kamerton
 
         /// <summary>
         /// Reads a fixed number of bytes, waiting intPause_ms before each try, for up to 20 tries.
-        /// DoEvents keeps the window responsive while waiting. After 20 failures the last
-        /// zero-filled buffer is decoded anyway.
+        /// DoEvents keeps the window responsive while waiting. Only the bytes read are decoded, so
+        /// after 20 failures the answer is empty.
         /// </summary>
         string ReadAnswer(int intSymbCount, int intPause_ms)
         {
             byte[] answer;
             int count = 0;
+            int read = 0;
             do
             {
                 answer = new byte[intSymbCount];
@@ -461,7 +463,7 @@ namespace Kamerton
                 Application.DoEvents();
                 try
                 {
-                    Kamerton.commPort_This.Read(answer, 0, intSymbCount);
+                    read = Kamerton.commPort_This.Read(answer, 0, intSymbCount);
                     break;
                 }
                 catch (System.Exception)
@@ -484,7 +486,23 @@ namespace Kamerton
             while (true);
             // Bytes are decoded with code page 1251.
             System.Text.Encoding oEncDos = System.Text.Encoding.GetEncoding(1251);
-            return oEncDos.GetString(answer);
+            return oEncDos.GetString(answer, 0, read);
+        }
+
+        /// <summary>
+        /// One reply line from the unit, or "" when none comes in time or the port fails: the
+        /// callers report it as a wrong reply and leave the form usable.
+        /// </summary>
+        string ReadReply()
+        {
+            try
+            {
+                return Kamerton.commPort_This.ReadLine();
+            }
+            catch (Exception)
+            {
+                return "";
+            }
         }
     }
 }

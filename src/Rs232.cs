@@ -105,6 +105,7 @@ namespace Kamerton
 					"\nСистемное сообщение:\n" + ioe.Message;
 				if(bool_MessageIsNeeded)
 					Valtevik.Forms.ValtevikMsgBoxCall.ShowError(str_Message, str_ErrTitle); 
+				OnReadingTimeOut(str_Message);
 			}
 
 				//---------------------------------------
@@ -117,9 +118,8 @@ namespace Kamerton
 					te.Message;
 				if(bool_MessageIsNeeded)
 					Valtevik.Forms.ValtevikMsgBoxCall.ShowError(str_Message, str_ErrTitle); 
-				// Of all the failures, only a read timeout is passed on to subscribers. The other
-				// catches only show a box when bool_MessageIsNeeded is set, and CommPort's busy
-				// flags stay as they are.
+				// A failed read, a timeout or a port error, is passed on to subscribers as a
+				// timeout, so that CommPort's busy flags are cleared and the caller stops waiting.
 				OnReadingTimeOut(str_Message);
 			}
 
@@ -132,6 +132,7 @@ namespace Kamerton
 					"\nСистемное сообщение:\n" + ioe.Message;
 				if(bool_MessageIsNeeded)
 					Valtevik.Forms.ValtevikMsgBoxCall.ShowError(str_Message, str_ErrTitle);
+				OnReadingTimeOut(str_Message);
 			}
 		}
 
@@ -182,7 +183,8 @@ namespace Kamerton
 					if(bool_MessageIsNeeded)
 						Valtevik.Forms.ValtevikMsgBoxCall.ShowError(str_ErrMessage, str_ErrTitle);
 					// After a failed write OnDataTransmitted is not raised, so no read is chained
-					// after it.
+					// after it; the failure ends the exchange as a timeout does.
+					OnReadingTimeOut(str_ErrMessage);
 					return;
 				}
 				// Raising this is what starts the reply read in CommPort, so the write has to

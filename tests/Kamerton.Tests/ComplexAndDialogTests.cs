@@ -65,11 +65,16 @@ namespace Kamerton.Tests
                     .Select(name => ((NumericUpDown)Rig.Member(dialog, "numericUpDown_" + name)).Value)) +
                     ";" + ((TextBox)Rig.Member(dialog, "textBox_MACAddress")).Text + ";" + ((TextBox)Rig.Member(dialog, "textBox_NBNS")).Text.Trim() +
                     ";" + ((CheckBox)Rig.Member(dialog, "checkBox_EthernetEnabled")).Checked;
-                Assert.Equal(new[] { "27", "59", "79", "79" }, rig.Sent(() => rig.Click("toolStripButton_ShowEthernet_Click")));
+                Assert.Equal(new[] { "27", "59", "79" }, rig.Sent(() => rig.Click("toolStripButton_ShowEthernet_Click")));
                 Assert.Equal("127;2;127;255;1;0012A3B4C5D6;SONATA-IP4;True", read);
-                Assert.Equal("Специфика тест-версии: В тест-версии изменения настроек запрещены!", rig.Boxes.Single());
+                Assert.Empty(rig.Boxes);
 
+                // A user's change of the flag shows the notice once and is set back from one read.
                 var ethernet = rig.Get<Ethernet>("ethernet");
+                var enabled = (CheckBox)Rig.Member(ethernet, "checkBox_EthernetEnabled");
+                Assert.Equal(new[] { "79" }, rig.Sent(() => enabled.Checked = false));
+                Assert.True(enabled.Checked);
+                Assert.Equal("Специфика тест-версии: В тест-версии изменения настроек запрещены!", rig.Boxes.Single());
                 Rig.Call(ethernet, "button_MACShow_Click", null, EventArgs.Empty);
                 Assert.Equal("Скрыть дополнительные настройки", ((Button)Rig.Member(ethernet, "button_MACShow")).Text);
                 Rig.Call(ethernet, "button_MACShow_Click", null, EventArgs.Empty);
@@ -94,6 +99,7 @@ namespace Kamerton.Tests
                 var button = (Button)Rig.Member(custom, "button_SysCtrlRefresh");
                 string[] listed = null;
                 bool buttonShown = false, matchShown = false;
+                int rescans = 0;
                 System.Collections.Generic.List<string> fix = null;
                 rig.OnDialog = dialog =>
                 {
@@ -104,6 +110,11 @@ namespace Kamerton.Tests
                     buttonShown = grid.Visible && button.Visible;
                     fix = rig.Sent(button.PerformClick);
                     matchShown = ((Label)Rig.Member(custom, "label_Match")).Visible && ((Label)Rig.Member(custom, "label_NoDiff")).Visible;
+                    // A change of the device table is scanned once, on the next activation only.
+                    System.Threading.Thread.Sleep(20);
+                    rig.Get<PwrSrcDataSet>("pwrSrcDataSet").AllRows[0].Profile = "1";
+                    for (int i = 0; i < 2; i++)
+                        rescans += rig.Sent(() => Rig.Call(dialog, "OnActivated", EventArgs.Empty)).Count(line => line == "65,01");
                 };
                 var sent = rig.Sent(rig.Get<ToolStripButton>("toolStripButton_IP3Set").PerformClick);
                 Assert.Same(custom, rig.Dialogs.Single());
@@ -119,11 +130,24 @@ namespace Kamerton.Tests
                 Assert.Equal(new object[] { "0525", "1" }, ((System.Collections.ArrayList)table["03"]).ToArray());
                 Assert.True(matchShown);
 
+                Assert.Equal(1, rescans);
+
                 // A user's own change of the flag shows the notice and is undone.
                 Assert.Empty(rig.Sent(() => box.Checked = false));
                 Assert.True(box.Checked);
                 Assert.StartsWith("Специфика тест-версии", rig.Boxes.Single());
-            }, "--bus", "02:0450,03:0525", "--table", "02:0450:1,03:0526:1,20:0459:1");
+
+                // A unit that does not answer is reported, and the window stays usable.
+                var port = (CommPort)Rig.Member(rig.Form, "commPort_This");
+                port.ReadTimeout = 100;
+                rig.PauseStub(true);
+                Assert.True((bool)Rig.Member(custom, "ResetNeeded"));
+                Rig.Call(custom, "button_SysCtrlRefresh_Click", null, EventArgs.Empty);
+                rig.PauseStub(false);
+                Assert.Equal(100, port.ReadTimeout);
+                Assert.True(custom.Enabled);
+                Assert.Equal(2, rig.Boxes.Count(text => text.StartsWith("Нештатное поведение")));
+            }, "--bus", "02:0450,03:0525", "--table", "02:0450:1,03:0025:1,20:0459:1,21:0459:");
         }
 
         [Fact]

@@ -71,6 +71,13 @@ namespace Kamerton.Tests
                 Thread.Sleep(50);
         }
 
+        /// <summary>Stops or resumes the stand-in: a unit that does not answer.</summary>
+        public void PauseStub(bool paused)
+        {
+            foreach (Process stub in stubs)
+                Process.Start("kill", (paused ? "-STOP " : "-CONT ") + stub.Id).WaitForExit();
+        }
+
         /// <summary>Builds the window the way Program.cs does, and shows it.</summary>
         public void Open()
         {
