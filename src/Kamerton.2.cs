@@ -101,10 +101,11 @@ namespace Kamerton
             if (AnswerCmd("!" + str_Address + "50", out str_Response))
             {
                 string str_Response_ = str_Response;
-                pwrSrcDataSet.CurrRow.Transmitter = str_Response_;
+                if (pwrSrcDataSet.CurrRow != null)
+                    pwrSrcDataSet.CurrRow.Transmitter = str_Response_;
                 int int32_Timeaux;
                 // The reply is parsed as hex, and an empty or non-hex reply throws here. The raw
-                // text has already been stored in Transmitter.
+                // text has already been stored in Transmitter, where the device has a row.
                 int32_Timeaux = Int32.Parse(str_Response, NumberStyles.AllowHexSpecifier);
 
                 // The device value is offset and scaled before display: (raw + 1) * 15. A reply
@@ -211,12 +212,12 @@ namespace Kamerton
             }
             // Row 9 holds addresses 90 to 9F, the service row checked by
             // ChangeAddressOperationIsInvalid, and keeps a tinted background.
+            e.CellStyle.ForeColor = Color.DarkBlue;
             if (e.RowIndex == 9)
             {
                 e.CellStyle.BackColor = Color.FromArgb(0xFF, 0xFF, 0xE6, 0xE6);
                 e.CellStyle.ForeColor = Color.DarkRed;
             }
-            e.CellStyle.ForeColor = Color.DarkBlue;
             e.CellStyle.Font = font_Old;
             Color infoBackground = Color.FromArgb(0xFF, 0xF0, 0xF0, 0xF0);
 
@@ -418,6 +419,8 @@ namespace Kamerton
 
             DateTime dt_End = System.DateTime.Now;
             TimeSpan ts_ = dt_End - dt_Begin;
+            fontNormal.Dispose();
+            fontBold.Dispose();
             return bool_Aux;
         }
 

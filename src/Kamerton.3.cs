@@ -590,8 +590,8 @@ namespace Kamerton
             System.Windows.Forms.Application.DoEvents();
             // Read returns as soon as some bytes are available, and the count it returns is not
             // kept. Bytes that do not arrive stay zero and decode as '\0' characters. If nothing
-            // arrives, Read waits up to the port's ReadTimeout.
-            commPort_This.Read(buffer, 0, size);
+            // arrives, Read waits up to the port's ReadTimeout and the zero buffer is reported.
+            try { commPort_This.Read(buffer, 0, size); } catch (System.TimeoutException) { }
             // Code page 1251 uses one byte per character, so the decoded string is always 16
             // characters long.
             Encoding encH16 = Encoding.GetEncoding(1251);
@@ -679,6 +679,7 @@ namespace Kamerton
                     ret = "Размыкатель линии Ethernet";
                     if (!(label_DeviceClass.Text.Contains("По этому адресу нет устройств"))) { groupBox_StateChange.Visible = true; } else { groupBox_StateChange.Visible = false; }
                     break;
+                case "03C2":
                 case "03C4":
                     ret = "Проводной пульт ДУ-П2";
                     if (!(label_DeviceClass.Text.Contains("По этому адресу нет устройств"))) { groupBox_StateChange.Visible = true; } else { groupBox_StateChange.Visible = false; }

@@ -68,6 +68,12 @@ namespace Kamerton
 			}
 			return str_Answer;
 		}
+		// A band level is one digit 0..7, the band spinners' range. Any other reply (none, a hex
+		// letter, a malformed line) reads as "0", as ShowVolume shows a reply that is no level.
+		static string BandLevel(string str_Answer)
+		{
+			return str_Answer.Length==1 && str_Answer[0]>='0' && str_Answer[0]<='7' ? str_Answer : "0";
+		}
 		internal string ReadTimbre(string str_Nn)
 		{
             string str_Answer = "0";
@@ -97,8 +103,8 @@ namespace Kamerton
             	// select must come first, or the same value is read again.
             	Timbre(str_Nn, "1");
 		    	AnswerCmd(cmd,out str_Answer);
-		    	// decimal.Parse needs a decimal-digit answer. Hex letters throw, and so does a
-		    	// value outside the control's Minimum..Maximum.
+		    	// BandLevel leaves decimal.Parse a digit within the control's Minimum..Maximum.
+		    	str_Answer=BandLevel(str_Answer);
 		    	numericUpDown_Timbre250.Value=decimal.Parse(str_Answer);
 		    	numericUpDown_Timbre250.BackColor=System.Drawing.Color.Honeydew;
 		    	// Insert at index k appends only when every earlier answer was one character.
@@ -107,36 +113,42 @@ namespace Kamerton
 
 				Timbre(str_Nn, "2");
 		    	AnswerCmd(cmd,out str_Answer);
+		    	str_Answer=BandLevel(str_Answer);
 		    	numericUpDown_Timbre500.Value=decimal.Parse(str_Answer);
 		    	numericUpDown_Timbre500.BackColor=System.Drawing.Color.Honeydew;
 		    	sb=sb.Insert(1,str_Answer);
             	
 				Timbre(str_Nn, "3");
 		    	AnswerCmd(cmd,out str_Answer);
+		    	str_Answer=BandLevel(str_Answer);
 		    	numericUpDown_Timbre1.Value=decimal.Parse(str_Answer);
 		    	numericUpDown_Timbre1.BackColor=System.Drawing.Color.Honeydew;
 		    	sb=sb.Insert(2,str_Answer);
             	
 				Timbre(str_Nn, "4");
 		    	AnswerCmd(cmd,out str_Answer);
+		    	str_Answer=BandLevel(str_Answer);
 		    	numericUpDown_Timbre2.Value=decimal.Parse(str_Answer);
 		    	numericUpDown_Timbre2.BackColor=System.Drawing.Color.Honeydew;
 		    	sb=sb.Insert(3,str_Answer);
             	
 				Timbre(str_Nn, "5");
 		    	AnswerCmd(cmd,out str_Answer);
+		    	str_Answer=BandLevel(str_Answer);
 		    	numericUpDown_Timbre4.Value=decimal.Parse(str_Answer);
 		    	numericUpDown_Timbre4.BackColor=System.Drawing.Color.Honeydew;
 		    	sb=sb.Insert(4,str_Answer);
             	
 				Timbre(str_Nn, "6");
 		    	AnswerCmd(cmd,out str_Answer);
+		    	str_Answer=BandLevel(str_Answer);
 		    	numericUpDown_Timbre8.Value=decimal.Parse(str_Answer);
 		    	numericUpDown_Timbre8.BackColor=System.Drawing.Color.Honeydew;
 		    	sb=sb.Insert(5,str_Answer);
             	
 				Timbre(str_Nn, "7");
 		    	AnswerCmd(cmd,out str_Answer);
+		    	str_Answer=BandLevel(str_Answer);
 		    	numericUpDown_TimbreR.Value=decimal.Parse(str_Answer);
 		    	numericUpDown_TimbreR.BackColor=System.Drawing.Color.Honeydew;
 		    	sb=sb.Insert(6,str_Answer);
@@ -590,6 +602,9 @@ namespace Kamerton
 			bool_Ret=NoAnswerCmd("!" +str_Nn + "1E");
 			List<string> _lst_Dublicate=new List<string>();
 			int _i_Sertice=HowManyInRow(9);
+			// A failed "1E" or row poll leaves no mask to read.
+			if(!bool_Ret || _i_Sertice<0)
+				return false;
 			// Bit i of the row-9 mask marks service address "9i", so a mask of 5 gives "90" and
 			// "92". The first address found takes over Nn's existing row, and the rest get new
 			// rows.
@@ -791,11 +806,11 @@ namespace Kamerton
 				else
 					str_Response=commPort_This.writeCommandBodyPauseReadAnswerLine(str_CmdText);
 				// Both accepted replies lose the leading '*' and the trailing CR: "*H\r" (length
-				// 3) becomes "H" and "*HHHH\r" (length 6) becomes "HHHH". Any other reply is kept
-				// raw after the warning. The method still returns true, so true only means the
-				// port was open.
-				if(str_Response.StartsWith("*") && str_Response.EndsWith("\r") &&
-							(str_Response.Length==3 || str_Response.Length==6))
+				// 3) becomes "H" and "*HHHH\r" (length 6) becomes "HHHH". Any other reply, or
+				// none, is kept raw after the warning, and the method returns false.
+				bool bool_Accepted=str_Response.StartsWith("*") && str_Response.EndsWith("\r") &&
+							(str_Response.Length==3 || str_Response.Length==6);
+				if(bool_Accepted)
 				{
 					str_Response=str_Response.Remove(0,1);
 					str_Response=str_Response.Remove(str_Response.Length-1,1);
@@ -805,7 +820,7 @@ namespace Kamerton
 				                           str_Response+"\nне имеющая ожидаемого формата (ждали: '*HHHH<cr>' или '*H<cr>')\n"+
 				                           "Возможно, отсутствует нужное устройство управления (Соната-ИП4).","Задумайся над этим...");
 				commPort_This.str_Received=str_Response;
-				return true;
+				return bool_Accepted;
 			}
 			else
 			{

@@ -386,13 +386,11 @@ namespace Kamerton
                 {
                     StrDataStatus = str_TechnologyAlarm;
                 }
-                // This tests the form's ProgID field, not CurrProgID, and the crash text then
-                // replaces the technology text. A row can therefore be worded differently
-                // depending on which device the form currently holds.
-                if ((ProgID == "041B" || ProgID == "041D" || ProgID == "041E" ||
-                    ProgID == "04C0" || ProgID == "04C3" || ProgID == "0421" || ProgID == "0430" ||
-                    ProgID == "0433" || ProgID == "0435" || ProgID == "0436" || ProgID == "0439" ||
-                    ProgID == "043A") && (SCRow.State != "B" && SCRow.State != "2"))
+                // The crash text then replaces the technology text.
+                if ((CurrProgID == "041B" || CurrProgID == "041D" || CurrProgID == "041E" ||
+                    CurrProgID == "04C0" || CurrProgID == "04C3" || CurrProgID == "0421" || CurrProgID == "0430" ||
+                    CurrProgID == "0433" || CurrProgID == "0435" || CurrProgID == "0436" || CurrProgID == "0439" ||
+                    CurrProgID == "043A") && (SCRow.State != "B" && SCRow.State != "2"))
                 {
                     // The alarm code is shown in decimal. For example "1F" appears as "(31)".
                     // int.Parse throws on an empty or non-hex Alarm.
@@ -509,13 +507,14 @@ namespace Kamerton
             int PortInBufferSize = 24;
             byte[] InBuffer = new byte[PortInBufferSize];
             // The wait is 12 ms per expected byte, 24 × 12 = 288 ms, before reading.
-            // SerialPort.Read still blocks until at least one byte arrives or ReadTimeout throws.
+            // SerialPort.Read still blocks until at least one byte arrives or ReadTimeout throws;
+            // then the title gets no serial number.
             int sleepOn = 12 * PortInBufferSize;
             Thread.Sleep(sleepOn);
             Application.DoEvents();
             // Read may return fewer than 24 bytes. The unfilled tail stays zero and decodes as
             // '\0' characters in StrAnswer.
-            commPort_This.Read(InBuffer, 0, PortInBufferSize);
+            try { commPort_This.Read(InBuffer, 0, PortInBufferSize); } catch (System.TimeoutException) { }
             Encoding DefSystemEncoding = Encoding.GetEncoding(1251);
             string StrAnswer = DefSystemEncoding.GetString(InBuffer);
             if (StrAnswer.StartsWith("ok,"))

@@ -110,7 +110,7 @@ namespace Kamerton
 			// e.g. 150 → 10 − 1 → "9", 240 → "F". decimal Math.Round rounds halves to even, so
 			// 37.5 gives 2.5 → 2 → "1".
 			string text = ((int)(Math.Round(numericUpDown_MaxTimeWindowClosing.Value / 15.0m) - 1m)).ToString("X");
-			if (pwrSrcDataSet.CurrRow.Transmitter == text)
+			if (pwrSrcDataSet.CurrRow != null && pwrSrcDataSet.CurrRow.Transmitter == text)
 			{
 				numericUpDown_MaxTimeWindowClosing.BackColor = Color.Honeydew;
 				button_Volume.BackColor = Color.Honeydew;
@@ -227,13 +227,14 @@ namespace Kamerton
 			commPort_This.DiscardInBuffer();
 			commPort_This.WriteLine("78");
 			// A fixed 29-byte reply is read after waiting 12 ms per byte (348 ms). Bytes that do
-			// not arrive stay zero in the buffer.
+			// not arrive stay zero in the buffer; when none arrives, Read times out and the zero
+			// buffer is reported as a wrong reply.
 			int num = 29;
 			byte[] array = new byte[num];
 			int num2 = 12 * num;
 			Thread.Sleep(num2);
 			Application.DoEvents();
-			commPort_This.Read(array, 0, num);
+			try { commPort_This.Read(array, 0, num); } catch (System.TimeoutException) { }
 			Encoding encoding = Encoding.GetEncoding(1251);
 			string text = encoding.GetString(array);
 			TimeSpan time_of_work = TimeSpan.FromSeconds(1.0);
@@ -247,7 +248,8 @@ namespace Kamerton
 				num4 = ((num3 > 0) ? (num3 - 3) : (text.Length - 3));
 				string str = text.Substring(3, num4);
 				int value2 = str.IndexOf(",");
-				string s = str.Substring(0, value2);
+				// A reply cut short before the comma leaves s empty, and nothing is shown.
+				string s = str.Substring(0, Math.Max(value2, 0));
 				string s2 = str.Substring(value2 + 1);
 				if (int.TryParse(s, out int result) && int.TryParse(s2, out int _))
 				{
@@ -270,7 +272,7 @@ namespace Kamerton
 			num2 = 12 * num;
 			Thread.Sleep(num2);
 			Application.DoEvents();
-			commPort_This.Read(array, 0, num);
+			try { commPort_This.Read(array, 0, num); } catch (System.TimeoutException) { }
 			encoding = Encoding.GetEncoding(1251);
 			text = encoding.GetString(array);
 			if (text.StartsWith("ok,"))
@@ -280,7 +282,7 @@ namespace Kamerton
 				num6 = ((num5 > 0) ? (num5 - 3) : (text.Length - 3));
 				string str2 = text.Substring(3, num6);
 				int value3 = str2.IndexOf(",");
-				string s3 = str2.Substring(0, value3);
+				string s3 = str2.Substring(0, Math.Max(value3, 0));
 				string s4 = str2.Substring(value3 + 1);
 				if (int.TryParse(s3, out int result2) && int.TryParse(s4, out int _))
 				{
@@ -488,7 +490,7 @@ namespace Kamerton
 				}
 				else
 				{
-					labelStringCount.Text = commPort_This.str_Received.Substring(1);
+					labelStringCount.Text = commPort_This.str_Received.Substring(1, 2);
 					string text = commPort_This.str_Received;
 					// The reply is "!" + two hex digits for the count + a yyMMddHHmm stamp.
 					// "!1A2403151030" gives count 26 and the stamp 24-03-15 10:30. A reply shorter
@@ -605,8 +607,8 @@ namespace Kamerton
 				for (int i = 0; i < DevList.DeviceTable.Rows.Count; i++)
 				{
 					// Integer division by (count − 1) lets the last row reach Maximum: 5 rows on
-					// 0..100 give 0, 25, 50, 75, 100.
-					progressBar.progressBar_DeviceList.Value = i * progressBar.progressBar_DeviceList.Maximum / (DevList.DeviceTable.Rows.Count - 1);
+					// 0..100 give 0, 25, 50, 75, 100. A single row divides by 1.
+					progressBar.progressBar_DeviceList.Value = i * progressBar.progressBar_DeviceList.Maximum / Math.Max(DevList.DeviceTable.Rows.Count - 1, 1);
 					if (DevList.DeviceTable.Rows[i]["DeviceID"] != DBNull.Value)
 					{
 						string str = (string)DevList.DeviceTable.Rows[i]["DeviceID"];

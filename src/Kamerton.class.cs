@@ -75,6 +75,7 @@ namespace Kamerton
                   if (str_Busy == "")
                     { // и если свободного адреса нет
                       ValtevikMsgBoxCall.ShowError("В служебном ряду не найдено свободного адреса!" + "\n" + "Операция смены адреса приведёт к совпадению адреса у разных устройств", "Быть такого не должно");
+                      return false;
                     }
                   // перевод занятого адреса с пробного на свободный (служебный) для освобождения пробного адреса
                   ChangeSecondDigit("9" + str_NewAddress[1], str_Busy);
@@ -82,7 +83,8 @@ namespace Kamerton
               #endregion
 
               result = ChangeSecondDigit("9" + str_OldAddress[1], str_NewAddress[1].ToString());
-              result = ChangeFirstDigit("9" + str_NewAddress[1], str_NewAddress[0].ToString());
+              if (result)
+                result = ChangeFirstDigit("9" + str_NewAddress[1], str_NewAddress[0].ToString());
 
               if (HasProbeBusy)
                 { // устройство со служебного адреса перемещаем на адрес настоящий
@@ -93,11 +95,12 @@ namespace Kamerton
             }
         }
       // Points CurrRow at the row stored under the old address so that ChangeCurrAddress renames
-      // that row rather than adding a new one.
+      // that row rather than adding a new one, once the bus has taken the change.
       pwrSrcDataSet.CurrAddress = str_OldAddress;
       if (pwrSrcDataSet.CurrRow != null)
         {
-          pwrSrcDataSet.ChangeCurrAddress(str_NewAddress);
+          if (result)
+            pwrSrcDataSet.ChangeCurrAddress(str_NewAddress);
         }
       else
         { // бывает такое, что из-за неправильного ответа при работе с "подтормаживающими" опрашиваемыми устройствами нет строки - шлем на адрес, там ответ и есть, а место для ответа-то и не готово...
@@ -305,6 +308,12 @@ namespace Kamerton
           if (pwrSrcSys[intArr_Bits[i]])
             {
               int howManyInRow = HowManyInRow(i);
+              // A failed row poll fails the group poll, as a failed row mask does above.
+              if (howManyInRow < 0)
+                {
+                  result = false;
+                  return result;
+                }
               BitVector32 pwrSrcDec = new BitVector32(howManyInRow); // для перебора адресов в ряду
               for (int j = 0; j < 16; j++)
                 {

@@ -51,10 +51,10 @@ namespace Kamerton
                 // The three prefix checks are separate ifs, not else-if. For any answer that
                 // starts with "0" the last check wins, so only one leading zero is dropped; the
                 // remaining zeros do not change the hex value. Example: "0012" becomes "012",
-                // which parses to 18. An answer that does not start with "0" keeps the default "0"
-                // and shows 0. An answer of exactly "0" leaves an empty string, which Int32.Parse
-                // rejects with a FormatException.
+                // which parses to 18. An answer without a leading zero is parsed whole; one that
+                // leaves nothing to parse (a lone "0", none at all) shows 0.
                 AnswerCmd("!" + custAddress + "71", out str_Answer);
+                str_ReceivedVoltage = str_Answer;
                 if (str_Answer.StartsWith("000"))
                 {
                     str_ReceivedVoltage = str_Answer.Substring(3);
@@ -69,7 +69,7 @@ namespace Kamerton
                 {
                     str_ReceivedVoltage = str_Answer.Substring(1);
                 }
-                int ReceivedVoltage = Int32.Parse(str_ReceivedVoltage, System.Globalization.NumberStyles.HexNumber);
+                Int32.TryParse(str_ReceivedVoltage, System.Globalization.NumberStyles.HexNumber, null, out int ReceivedVoltage);
 
                 // N2
                 if (ProgID != "0520")   // 0520 - avia, other as 0520 - sea, average.
@@ -83,9 +83,8 @@ namespace Kamerton
                     AnswerCmd("!" + custAddress + "81", out str_AnswerCan2);
                 }
 
-                // The second output uses the same prefix handling as the first. A lone "0" leaves
-                // an empty string for the parse below, and a value without a leading zero shows as
-                // 0.
+                // The second output uses the same prefix handling as the first.
+                str_ReceivedVoltageCan2 = str_AnswerCan2;
                 if (str_AnswerCan2.StartsWith("000"))
                 {
                     str_ReceivedVoltageCan2 = str_AnswerCan2.Substring(3);
@@ -100,7 +99,7 @@ namespace Kamerton
                 {
                     str_ReceivedVoltageCan2 = str_AnswerCan2.Substring(1);
                 }
-                int ReceivedVoltageCan2 = Int32.Parse(str_ReceivedVoltageCan2, System.Globalization.NumberStyles.HexNumber);
+                Int32.TryParse(str_ReceivedVoltageCan2, System.Globalization.NumberStyles.HexNumber, null, out int ReceivedVoltageCan2);
 
                 // Both values are shown in decimal after the hex parse.
                 label_AV4L_N1_N2.Text = "ВЫХ. 1: " + ReceivedVoltage + " излучат. ВЫХ. 2: " + ReceivedVoltageCan2 + " излучат.";
@@ -225,17 +224,17 @@ namespace Kamerton
                     label_StateTitle.Visible = false;
                     toolStripButton_NnStart.Visible = false;
 
-                    // CurrAddress is set before CurrRow is used, and again before the second read,
-                    // so both reads take the address of the row for the selected device.
+                    // Both reads go to the selected device's address, which also serves a device
+                    // that has no row yet.
                     pwrSrcDataSet.CurrAddress = custAddress;
-                    string status = ReadTimbre(pwrSrcDataSet.CurrRow.Address);
+                    string status = ReadTimbre(custAddress);
                     // Channel 1 is on for status "1" or "3", and channel 2 follows the same rule
                     // from the volume read. The silent update keeps these assignments from firing
                     // the button's write handler.
                     UpdatetoolStripButton_ChanelXSilently(toolStripButton_Chanel1, (status == "1") || (status == "3"));
 
                     pwrSrcDataSet.CurrAddress = custAddress;
-                    status = ReadVolume(pwrSrcDataSet.CurrRow.Address);
+                    status = ReadVolume(custAddress);
                     UpdatetoolStripButton_ChanelXSilently(toolStripButton_Chanel2, (status == "1") || (status == "3"));
 
                     label_Model.Text = str_SonataSK4p1;
@@ -405,30 +404,35 @@ namespace Kamerton
                     {
                         groupBox_WinOpenning.Visible = true;
                         pwrSrcDataSet.CurrAddress = custAddress;
-                        // State "2" or "3" means protection is on, so the button offers to switch
-                        // it off. Any other state offers to switch it on.
-                        if (pwrSrcDataSet.CurrRow.State == "2" || pwrSrcDataSet.CurrRow.State == "3")
+                        // CurrRow can be null here (no diagnostic yet), and then the button and
+                        // the radio buttons stay as they are.
+                        if (pwrSrcDataSet.CurrRow != null)
                         {
-                            toolStripButton_NnStart.Image = Properties.Resources.NoEvent;
-                            toolStripButton_NnStart.ToolTipText = "Отключить защиту";
+                            // State "2" or "3" means protection is on, so the button offers to switch
+                            // it off. Any other state offers to switch it on.
+                            if (pwrSrcDataSet.CurrRow.State == "2" || pwrSrcDataSet.CurrRow.State == "3")
+                            {
+                                toolStripButton_NnStart.Image = Properties.Resources.NoEvent;
+                                toolStripButton_NnStart.ToolTipText = "Отключить защиту";
 
-                        }
-                        else
-                        {
-                            toolStripButton_NnStart.Image = Properties.Resources.Event;
-                            toolStripButton_NnStart.ToolTipText = "Включить защиту";
-                        }
+                            }
+                            else
+                            {
+                                toolStripButton_NnStart.Image = Properties.Resources.Event;
+                                toolStripButton_NnStart.ToolTipText = "Включить защиту";
+                            }
 
-                        // Timbre "1" checks radioButton_WinOn and "2" checks radioButton_WinOff.
-                        // Any other value leaves both buttons as they were for the previous
-                        // device.
-                        if (pwrSrcDataSet.CurrRow.Timbre == "1")
-                        {
-                            radioButton_WinOn.Checked = true;
-                        }
-                        else if (pwrSrcDataSet.CurrRow.Timbre == "2")
-                        {
-                            radioButton_WinOff.Checked = true;
+                            // Timbre "1" checks radioButton_WinOn and "2" checks radioButton_WinOff.
+                            // Any other value leaves both buttons as they were for the previous
+                            // device.
+                            if (pwrSrcDataSet.CurrRow.Timbre == "1")
+                            {
+                                radioButton_WinOn.Checked = true;
+                            }
+                            else if (pwrSrcDataSet.CurrRow.Timbre == "2")
+                            {
+                                radioButton_WinOff.Checked = true;
+                            }
                         }
                     }
 

@@ -35,6 +35,14 @@ namespace Kamerton.Tests
             {
                 Assert.Equal(new[] { "78", "7F" }, rig.Sent(() => rig.Click("button_TimeRes_Click")));
                 Assert.Equal("Наработка = 2 час. 0 мин. (1 час. 0 мин.)", rig.Get<TextBox>("textBox_TimeRes").Text);
+
+                // A unit that does not answer is reported, and the button can be used again.
+                ((CommPort)Rig.Member(rig.Form, "commPort_This")).ReadTimeout = 100;
+                rig.PauseStub(true);
+                rig.Click("button_TimeRes_Click");
+                rig.PauseStub(false);
+                Assert.StartsWith("Нештатное поведение", rig.Boxes.Single());
+                Assert.True(rig.Get<Button>("button_TimeRes").Enabled);
             });
         }
 

@@ -104,6 +104,22 @@ namespace Kamerton.Tests
 
                 rig.Call("dataGridView_CustAddresses_CellMouseMove", grid, new DataGridViewCellMouseEventArgs(1, 1, 0, 0, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0)));
                 Assert.Equal(0x11, rig.Get<int>("int_MouseMoveAddress"));
+                Assert.Equal("Проводной пульт ДУ-П2", rig.Call("CreateClassDescriptionByID", "03C2"));
+            });
+        }
+
+        [Fact]
+        public void DevicesSelectedBeforeDiagnosticAskForIt()
+        {
+            Rig.Run(rig =>
+            {
+                rig.Select("06");
+                Assert.Equal("Блок сопряжения с внешними устройствами", rig.Get<Label>("label_DeviceClass").Text);
+                rig.Select("07");
+                Assert.Equal("Соната-СК4.1", rig.Get<Label>("label_Model").Text);
+                Assert.NotEmpty(rig.Boxes);
+                Assert.All(rig.Boxes, box => Assert.StartsWith("Необходимо обновить отображение системы", box));
+                Assert.True(rig.Get<ToolStrip>("toolStrip_PS").Enabled);
             });
         }
 
@@ -208,6 +224,13 @@ namespace Kamerton.Tests
 
                 Assert.Equal(new[] { "!0202", "!0230" }, rig.Sent(() => rig.Click("label_Volume_DblClick")));
                 Assert.Contains("!0272", rig.Sent(() => rig.Click("label_Timbre_DblClick")));
+
+                // A band level outside the sliders' range reads as 0.
+                rig.Call("NoAnswerCmd", "!0212");
+                rig.Call("NoAnswerCmd", "!02A3");
+                rig.Click("label_Timbre_DblClick");
+                Assert.Equal(0m, rig.Get<NumericUpDown>("numericUpDown_Timbre250").Value);
+                Assert.Equal(0m, rig.Get<NumericUpDown>("numericUpDown_Timbre500").Value);
             });
         }
 

@@ -48,6 +48,14 @@ namespace Kamerton.Tests
                 saved.DeviceTable.ReadXml(Path.Combine(dir, "DeviceList.xml"));
                 Assert.Equal(7, saved.DeviceTable.Rows.Count);
                 Assert.EndsWith("FileCode2412011200Kamerton", (string)saved.DeviceTable.Rows[0]["Notes"]);
+
+                // A list of one row is written too.
+                while (table.Rows.Count > 1)
+                    table.Rows.RemoveAt(1);
+                rig.Answer = title => DialogResult.Yes;
+                rig.Click("buttonStrRead_Click");
+                Assert.Equal("Успех операции: Запись списка устройств выполнена успешно!", rig.Boxes.Last());
+                Assert.Single((System.Collections.ArrayList)rig.State["panel_list"]);
             });
         }
     }

@@ -67,7 +67,7 @@ namespace Kamerton.Tests
                 Assert.Equal("2", args[1]);
                 Assert.Empty(rig.Boxes);
                 args = new object[] { "13", null };
-                Assert.True((bool)rig.Call("AnswerCmd", args));
+                Assert.False((bool)rig.Call("AnswerCmd", args));
                 Assert.Equal("ok,0123456\r", args[1]);
                 Assert.Single(rig.Boxes);
 
@@ -84,6 +84,11 @@ namespace Kamerton.Tests
                 Assert.False((bool)rig.Call("NoAnswerCmd", "!022F"));
                 Assert.Equal(2, rig.Boxes.Count(box => box.StartsWith("Нарушена последовательность операций")));
                 port.PortOnOff();
+
+                // A group poll that gets no reply fails.
+                rig.PauseStub(true);
+                Assert.False((bool)rig.Call("WhichAddressIsBusy"));
+                rig.PauseStub(false);
             });
         }
 
