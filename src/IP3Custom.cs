@@ -309,6 +309,11 @@ namespace Kamerton
                 {
                     MessageBox.Show("При чтении строки из ИП4\n\nпроизошла ошибка.\nСистемное сообщение:\n" + exc.Message + "\nСодержимое стека:\n" + exc.StackTrace,
                         "Ошибка при чтении строки из ИП4", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // The scan stops at a unit that does not answer. It is not repeated on the
+                    // activation that closing the box brings, only after the device table changes.
+                    progressBar_FixFact.Visible = false;
+                    NeededRefresh = false;
+                    return;
                 }
 
                 // "0","0" stands for no recorded element at this address, the same form the device
@@ -340,7 +345,7 @@ namespace Kamerton
                 {
                     // The id is read from index 3 up to the next comma, and the model is the
                     // single character after it. For example "ok,12,3" gives id "12" and model
-                    // "3". A reply without them (none came, or it is cut short) is left out.
+                    // "3". A reply cut short before them is left out.
                     int firstComma = rec_IdModel.IndexOf(",", Math.Min(3, rec_IdModel.Length));
                     if ((firstComma < 3) || (firstComma + 1 == rec_IdModel.Length)) continue;
 

@@ -151,10 +151,14 @@ namespace Kamerton.Tests
                 rig.PauseStub(true);
                 Assert.True((bool)Rig.Member(custom, "ResetNeeded"));
                 Rig.Call(custom, "button_SysCtrlRefresh_Click", null, EventArgs.Empty);
+                rig.Get<PwrSrcDataSet>("pwrSrcDataSet").AllRows[0].Profile = "2";
+                Rig.Call(custom, "OnActivated", EventArgs.Empty);
+                Rig.Call(custom, "OnActivated", EventArgs.Empty);
                 rig.PauseStub(false);
                 Assert.Equal(100, port.ReadTimeout);
                 Assert.True(custom.Enabled);
                 Assert.Equal(2, rig.Boxes.Count(text => text.StartsWith("Нештатное поведение")));
+                Assert.Equal(1, rig.Boxes.Count(text => text.StartsWith("Ошибка при чтении строки из ИП4")));
             }, "--bus", "02:0450,03:0525", "--table", "02:0450:1,03:0025:1,20:0459:1,21:0459:");
         }
 
