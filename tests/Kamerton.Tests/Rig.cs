@@ -49,7 +49,7 @@ namespace Kamerton.Tests
                 timer.Start();
                 try { test(rig); }
                 catch (Exception exc) { failure = exc; }
-                finally { timer.Stop(); rig.Shutdown(); }
+                finally { rig.Shutdown(); timer.Stop(); }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -71,11 +71,14 @@ namespace Kamerton.Tests
                 Thread.Sleep(50);
         }
 
-        /// <summary>Stops or resumes the stand-in: a unit that does not answer.</summary>
+        /// <summary>Stops or resumes the stand-in: a unit that does not answer. On resuming, its late
+        /// answers to what was sent meanwhile are let in before the test goes on.</summary>
         public void PauseStub(bool paused)
         {
             foreach (Process stub in stubs)
                 Process.Start("kill", (paused ? "-STOP " : "-CONT ") + stub.Id).WaitForExit();
+            if (!paused)
+                Thread.Sleep(500);
         }
 
         /// <summary>Builds the window the way Program.cs does, and shows it.</summary>
