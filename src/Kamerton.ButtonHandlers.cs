@@ -727,7 +727,7 @@ namespace Kamerton
 
 		private void button_ConnectionJournal_Click(object sender, EventArgs e)
 		{
-			сonnectionJournal.ShowDialog(this);
+			connectionJournal.ShowDialog(this);
 		}
 
 		private void button_UpDateControlState_Click(object sender, EventArgs e)

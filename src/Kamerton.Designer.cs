@@ -158,7 +158,7 @@ namespace Kamerton
       this.receiverDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.transmitterDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.systemContentBindingSource = new System.Windows.Forms.BindingSource(this.components);
-      this.pwrSrcDataSet_Kamerton = new global::Kamerton.PwrSrcDataSet();
+      this.pwrSrcDataSet = new global::Kamerton.PwrSrcDataSet();
       this.tabPage_UpdateDeviceList = new System.Windows.Forms.TabPage();
       this.dataGridViewDevList = new System.Windows.Forms.DataGridView();
       this.labelStringCount = new System.Windows.Forms.Label();
@@ -217,7 +217,7 @@ namespace Kamerton
       this.tabPage_Complex.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.dataGridView_System)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.systemContentBindingSource)).BeginInit();
-      ((System.ComponentModel.ISupportInitialize)(this.pwrSrcDataSet_Kamerton)).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(this.pwrSrcDataSet)).BeginInit();
       this.tabPage_UpdateDeviceList.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.dataGridViewDevList)).BeginInit();
       this.menuStrip_PS.SuspendLayout();
@@ -2102,12 +2102,12 @@ namespace Kamerton
       // systemContentBindingSource
       // 
       this.systemContentBindingSource.DataMember = "SystemContent";
-      this.systemContentBindingSource.DataSource = this.pwrSrcDataSet_Kamerton;
+      this.systemContentBindingSource.DataSource = this.pwrSrcDataSet;
       // 
-      // pwrSrcDataSet_Kamerton
+      // pwrSrcDataSet
       // 
-      this.pwrSrcDataSet_Kamerton.DataSetName = "PwrSrcDataSet";
-      this.pwrSrcDataSet_Kamerton.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+      this.pwrSrcDataSet.DataSetName = "PwrSrcDataSet";
+      this.pwrSrcDataSet.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
       // 
       // tabPage_UpdateDeviceList
       // 
@@ -2363,7 +2363,7 @@ namespace Kamerton
       this.tabPage_Complex.PerformLayout();
       ((System.ComponentModel.ISupportInitialize)(this.dataGridView_System)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.systemContentBindingSource)).EndInit();
-      ((System.ComponentModel.ISupportInitialize)(this.pwrSrcDataSet_Kamerton)).EndInit();
+      ((System.ComponentModel.ISupportInitialize)(this.pwrSrcDataSet)).EndInit();
       this.tabPage_UpdateDeviceList.ResumeLayout(false);
       this.tabPage_UpdateDeviceList.PerformLayout();
       ((System.ComponentModel.ISupportInitialize)(this.dataGridViewDevList)).EndInit();
@@ -2395,11 +2395,7 @@ namespace Kamerton
     /// DataPropertyName. Renaming a table column leaves the matching grid column empty without any
     /// error.
     /// </summary>
-    private PwrSrcDataSet pwrSrcDataSet_Kamerton;
-    /// <summary>
-    /// The same data set as pwrSrcDataSet_Kamerton, under the name the code uses.
-    /// </summary>
-    internal PwrSrcDataSet pwrSrcDataSet { get { return pwrSrcDataSet_Kamerton; } }
+    internal PwrSrcDataSet pwrSrcDataSet;
     private System.ComponentModel.IContainer components = null;
     private System.Windows.Forms.DataGridView dataGridView_System;
     private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel_WorkRegime;

@@ -140,7 +140,7 @@ namespace Kamerton
         private Information information;
         private Ethernet ethernet;
         private IP3Custom iP3Custom;
-        private ConnectionJournalForm сonnectionJournal;
+        private ConnectionJournalForm connectionJournal;
         private DeviceList DevList;
         internal ConnectionJournalDataSet connectionJournalDataSet = new ConnectionJournalDataSet();
 

@@ -32,7 +32,7 @@ namespace Kamerton
 			ethernet = new Ethernet();
 			iP3Custom = new IP3Custom();
 			iP3Custom.Owner = this;
-			сonnectionJournal = new ConnectionJournalForm();
+			connectionJournal = new ConnectionJournalForm();
 
 			startInfo.Show();
 			Application.DoEvents();
