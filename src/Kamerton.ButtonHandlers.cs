@@ -23,7 +23,7 @@ namespace Kamerton
 			// flag lets only every other call do the refresh, so one switch gives one refresh.
 			if (WinOnOffIsFirst)
 			{
-				base.Enabled = false;
+				Enabled = false;
 				if (sender.Equals(radioButton_WinOn))
 				{
 					ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
@@ -31,7 +31,7 @@ namespace Kamerton
 				RefreshRowWithAddress(GetActualRow().Address);
 				bool_IsSweet = false;
 				UpdateIsOnline();
-				base.Enabled = true;
+				Enabled = true;
 				Focus();
 				WinOnOffIsFirst = false;
 			}
@@ -109,8 +109,8 @@ namespace Kamerton
 			// The device stores this setting as (seconds / 15 − 1) in unpadded upper-case hex,
 			// e.g. 150 → 10 − 1 → "9", 240 → "F". decimal Math.Round rounds halves to even, so
 			// 37.5 gives 2.5 → 2 → "1".
-			string text = ((int)(Math.Round(numericUpDown_MaxTimeWindowClosing.Value / 15.0m) - 1m)).ToString("X");
-			if (pwrSrcDataSet.CurrRow != null && pwrSrcDataSet.CurrRow.Transmitter == text)
+			string str_Code = ((int)(Math.Round(numericUpDown_MaxTimeWindowClosing.Value / 15.0m) - 1m)).ToString("X");
+			if (pwrSrcDataSet.CurrRow != null && pwrSrcDataSet.CurrRow.Transmitter == str_Code)
 			{
 				numericUpDown_MaxTimeWindowClosing.BackColor = Color.Honeydew;
 				button_Volume.BackColor = Color.Honeydew;
@@ -132,7 +132,7 @@ namespace Kamerton
 		{
 			if (radioButton_RS3On.Visible)
 			{
-				base.Enabled = false;
+				Enabled = false;
 				if (sender.Equals(radioButton_RS3On))
 				{
 					ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
@@ -155,7 +155,7 @@ namespace Kamerton
 				}
 				radioButton_RS3On.CheckedChanged += radioButton_RS3OnOff_CheckedChanged;
 				radioButton_RS3Off.CheckedChanged += radioButton_RS3OnOff_CheckedChanged;
-				base.Enabled = true;
+				Enabled = true;
 				Focus();
 			}
 		}
@@ -182,27 +182,24 @@ namespace Kamerton
 
 		private void button_SetDefault_Click(object sender, EventArgs e)
 		{
-			base.Enabled = false;
+			Enabled = false;
 			ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
-			base.Enabled = true;
+			Enabled = true;
 			Focus();
 		}
 
 		private bool DoCmds(string strNn, string strIdCmds)
 		{
 			bool result = true;
-			string[] array = strIdCmds.Split(new char[1]
-			{
-				';'
-			}, StringSplitOptions.RemoveEmptyEntries);
+			string[] cmds = strIdCmds.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 			int i = 0;
-			foreach (string strSupplementCmd in array)
+			foreach (string strSupplementCmd in cmds)
 			{
-				result = (result && NoAnswerCmd("!" + strNn + strSupplementCmd));
+				result = result && NoAnswerCmd("!" + strNn + strSupplementCmd);
 				// The && short-circuits, so after the first failed command no further command is
 				// sent, though the bar still advances. Progress is set before i grows: 4 commands
 				// on 0..100 show 0, 25, 50, 75. An empty list sends nothing and returns true.
-				toolStripProgressBar_Loading.Value = toolStripProgressBar_Loading.Minimum + (int)((double)i / (double)array.Length * ((double)toolStripProgressBar_Loading.Maximum - (double)toolStripProgressBar_Loading.Minimum));
+				toolStripProgressBar_Loading.Value = toolStripProgressBar_Loading.Minimum + (int)((double)i / cmds.Length * (toolStripProgressBar_Loading.Maximum - toolStripProgressBar_Loading.Minimum));
 				i++;
 			}
 			return result;
@@ -223,40 +220,37 @@ namespace Kamerton
 			button_TimeRes.Enabled = false;
 			// For a window title holding one of these codes, both counters below are read as
 			// minutes; otherwise they are read as seconds.
-			bool value = Text.Contains("31008)") || Text.Contains("31400)") || Text.Contains("31401)") || Text.Contains("31402)") || Text.Contains("31404)") || Text.Contains("31600)") || Text.Contains("31601)") || Text.Contains("31700)") || Text.Contains("31701)") || Text.Contains("31709)");
+			bool bool_InMinutes = Text.Contains("31008)") || Text.Contains("31400)") || Text.Contains("31401)") || Text.Contains("31402)") || Text.Contains("31404)") || Text.Contains("31600)") || Text.Contains("31601)") || Text.Contains("31700)") || Text.Contains("31701)") || Text.Contains("31709)");
 			commPort_This.DiscardInBuffer();
 			commPort_This.WriteLine("78");
 			// A fixed 29-byte reply is read after waiting 12 ms per byte (348 ms). Bytes that do
 			// not arrive stay zero in the buffer; when none arrives, Read times out and the zero
 			// buffer is reported as a wrong reply.
-			int num = 29;
-			byte[] array = new byte[num];
-			int num2 = 12 * num;
-			Thread.Sleep(num2);
+			const int int_ReplyLength = 29;
+			byte[] buffer = new byte[int_ReplyLength];
+			Thread.Sleep(12 * int_ReplyLength);
 			Application.DoEvents();
-			try { commPort_This.Read(array, 0, num); } catch (System.TimeoutException) { }
+			try { commPort_This.Read(buffer, 0, int_ReplyLength); } catch (System.TimeoutException) { }
 			Encoding encoding = Encoding.GetEncoding(1251);
-			string text = encoding.GetString(array);
+			string text = encoding.GetString(buffer);
 			TimeSpan time_of_work = TimeSpan.FromSeconds(1.0);
 			if (text.StartsWith("ok,"))
 			{
 				// The reply is "ok," then two integers split by a comma, ending at "\r". Both must
 				// parse, but only the first is shown. "ok,1234,5\r" gives 1234 s = 0 h 20 min, or
 				// 1234 min = 20 h 34 min.
-				int num3 = text.IndexOf("\r");
-				int num4 = 26;
-				num4 = ((num3 > 0) ? (num3 - 3) : (text.Length - 3));
-				string str = text.Substring(3, num4);
-				int value2 = str.IndexOf(",");
-				// A reply cut short before the comma leaves s empty, and nothing is shown.
-				string s = str.Substring(0, Math.Max(value2, 0));
-				string s2 = str.Substring(value2 + 1);
-				if (int.TryParse(s, out int result) && int.TryParse(s2, out int _))
+				int int_Terminator = text.IndexOf("\r");
+				string str = text.Substring(3, int_Terminator > 0 ? int_Terminator - 3 : text.Length - 3);
+				int int_Comma = str.IndexOf(",");
+				// A reply cut short before the comma leaves str_First empty, and nothing is shown.
+				string str_First = str.Substring(0, Math.Max(int_Comma, 0));
+				string str_Second = str.Substring(int_Comma + 1);
+				if (int.TryParse(str_First, out int int_Time) && int.TryParse(str_Second, out int _))
 				{
-					time_of_work = TimeSpan.FromSeconds(result);
-					if (value)
+					time_of_work = TimeSpan.FromSeconds(int_Time);
+					if (bool_InMinutes)
 					{
-						time_of_work = TimeSpan.FromMinutes(result);
+						time_of_work = TimeSpan.FromMinutes(int_Time);
 					}
 					textBox_TimeRes.Text = "Наработка = " + Math.Floor(time_of_work.TotalHours).ToString("#0") + " час. " + time_of_work.Minutes + " мин.";
 				}
@@ -267,29 +261,24 @@ namespace Kamerton
 			}
 			commPort_This.DiscardInBuffer();
 			commPort_This.WriteLine("7F");
-			num = 29;
-			array = new byte[num];
-			num2 = 12 * num;
-			Thread.Sleep(num2);
+			buffer = new byte[int_ReplyLength];
+			Thread.Sleep(12 * int_ReplyLength);
 			Application.DoEvents();
-			try { commPort_This.Read(array, 0, num); } catch (System.TimeoutException) { }
-			encoding = Encoding.GetEncoding(1251);
-			text = encoding.GetString(array);
+			try { commPort_This.Read(buffer, 0, int_ReplyLength); } catch (System.TimeoutException) { }
+			text = encoding.GetString(buffer);
 			if (text.StartsWith("ok,"))
 			{
-				int num5 = text.IndexOf("\r");
-				int num6 = 26;
-				num6 = ((num5 > 0) ? (num5 - 3) : (text.Length - 3));
-				string str2 = text.Substring(3, num6);
-				int value3 = str2.IndexOf(",");
-				string s3 = str2.Substring(0, Math.Max(value3, 0));
-				string s4 = str2.Substring(value3 + 1);
-				if (int.TryParse(s3, out int result2) && int.TryParse(s4, out int _))
+				int int_Terminator = text.IndexOf("\r");
+				string str = text.Substring(3, int_Terminator > 0 ? int_Terminator - 3 : text.Length - 3);
+				int int_Comma = str.IndexOf(",");
+				string str_First = str.Substring(0, Math.Max(int_Comma, 0));
+				string str_Second = str.Substring(int_Comma + 1);
+				if (int.TryParse(str_First, out int int_Resource) && int.TryParse(str_Second, out int _))
 				{
-					TimeSpan timeSpan = TimeSpan.FromSeconds(result2);
-					if (value)
+					TimeSpan timeSpan = TimeSpan.FromSeconds(int_Resource);
+					if (bool_InMinutes)
 					{
-						timeSpan = TimeSpan.FromMinutes(result2);
+						timeSpan = TimeSpan.FromMinutes(int_Resource);
 					}
 					// The first figure comes from time_of_work. If the first request failed it is
 					// still 1 s and shows as 0 h 0 min. A bad reply here shows no error.
@@ -302,9 +291,9 @@ namespace Kamerton
 
 		private void button_AddressDispersing_Click(object sender, EventArgs e)
 		{
-			base.Enabled = false;
+			Enabled = false;
 			ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
-			base.Enabled = true;
+			Enabled = true;
 			Focus();
 		}
 
@@ -312,13 +301,13 @@ namespace Kamerton
 		{
 			DateTime now = DateTime.Now;
 			ReBusEnabled(false);
-			bool isSecure = true;
+			bool isConfirmed = true;
 			int rowCount = pwrSrcDataSet.SystemContent.Rows.Count;
 			// Declining only skips the loop. The state reset and the elapsed-time box below still
 			// run.
-			if (isSecure && !ValtevikMsgBoxCall.ShowConfirm("Вы нажали кнопку которая запускает\nавтоматическую процедуру устранения одинаковых адресов ТСЗИ.\nОна может занять несколько минут.\nВремя выполнения процедуры пропорционально числу ТСЗИ в системе.\nЧисло подсоединённых ТСЗИ не должно превышать 238. Число занятых адресов в настоящий момент " + rowCount + ".\n\nВы подтверждаете запуск названной процедуры?", "Нужно подтверждение"))
+			if (isConfirmed && !ValtevikMsgBoxCall.ShowConfirm("Вы нажали кнопку которая запускает\nавтоматическую процедуру устранения одинаковых адресов ТСЗИ.\nОна может занять несколько минут.\nВремя выполнения процедуры пропорционально числу ТСЗИ в системе.\nЧисло подсоединённых ТСЗИ не должно превышать 238. Число занятых адресов в настоящий момент " + rowCount + ".\n\nВы подтверждаете запуск названной процедуры?", "Нужно подтверждение"))
 			{
-				isSecure = false;
+				isConfirmed = false;
 			}
 			if (rowCount > 238)
 			{
@@ -326,8 +315,8 @@ namespace Kamerton
 			}
 			else
 			{
-				int num = 0;
-				if (isSecure)
+				int int_UnchangedPasses = 0;
+				if (isConfirmed)
 				{
 					IsNonDblAddress = true;
 					while (true)
@@ -336,17 +325,17 @@ namespace Kamerton
 						if (NonDuplicationIsCancel)
 						{
 							// The loop repeats until cancelled or until passes that leave the row
-							// count unchanged reach two. num is never reset, so they need not be
+							// count unchanged reach two. The count is never reset, so they need not be
 							// consecutive, and after that every unchanged pass asks again.
 							IsNonDblAddress = false;
 							break;
 						}
 						if (rowCount == pwrSrcDataSet.SystemContent.Rows.Count)
 						{
-							num++;
-							if (num >= 2)
+							int_UnchangedPasses++;
+							if (int_UnchangedPasses >= 2)
 							{
-								if (ValtevikMsgBoxCall.ShowConfirm("Число занятых адресов равно\n" + rowCount + " после " + num + "\nпроцедур устранения дублирования адресов устройств.\nВыполнить ещё раз эту процедуру?", "Надо принять решение"))
+								if (ValtevikMsgBoxCall.ShowConfirm("Число занятых адресов равно\n" + rowCount + " после " + int_UnchangedPasses + "\nпроцедур устранения дублирования адресов устройств.\nВыполнить ещё раз эту процедуру?", "Надо принять решение"))
 								{
 									continue;
 								}
@@ -374,28 +363,27 @@ namespace Kamerton
 
 		private void button_NnStop_Click(object sender, EventArgs e)
 		{
-			base.Enabled = false;
+			Enabled = false;
 			// Addresses are two upper-case hex digits, e.g. 10 → "0A".
-			string text = Address.ToString("X2");
-			NnStop(text);
-			pwrSrcDataSet.SystemContent.Select("Address='" + text + "'");
+			string str_Nn = Address.ToString("X2");
+			NnStop(str_Nn);
+			pwrSrcDataSet.SystemContent.Select("Address='" + str_Nn + "'");
 			ShowStateAndAlarm();
-			base.Enabled = true;
+			Enabled = true;
 		}
 
 		private void button_NnStart_Click(object sender, EventArgs e)
 		{
-			base.Enabled = false;
-			string text = Address.ToString("X2");
-			NnStart(text);
+			Enabled = false;
+			NnStart(Address.ToString("X2"));
 			ShowStateAndAlarm();
-			base.Enabled = true;
+			Enabled = true;
 		}
 
 		private void button_SaveFullTable_Click(object sender, EventArgs e)
 		{
-			base.Enabled = false;
-			base.Cursor = Cursors.WaitCursor;
+			Enabled = false;
+			Cursor = Cursors.WaitCursor;
 			DateTime now = DateTime.Now;
 			// The time-stamped name keeps exports in time order and apart unless made in the same
 			// second. The relative path resolves against the current directory.
@@ -405,9 +393,9 @@ namespace Kamerton
 			list.Add("==================================================");
 			list.Add("Адрес || ID  || Описание настроек");
 			list.Add("==================================================");
-			foreach (PwrSrcDataSet.SystemContentRow item in pwrSrcDataSet.SystemContent.Rows)
+			foreach (PwrSrcDataSet.SystemContentRow row in pwrSrcDataSet.SystemContent.Rows)
 			{
-				list.Add(item.Address + " || " + item.ProgramID + " || " + item.Description);
+				list.Add(row.Address + " || " + row.ProgramID + " || " + row.Description);
 			}
 			try
 			{
@@ -418,8 +406,8 @@ namespace Kamerton
 			{
 				MessageBox.Show("При сохранении файла\n" + path + "\nпроизошла ошибка.\nСистемное сообщение:\n" + ex.Message + "\nСодержимое стека:\n" + ex.StackTrace, "Ошибка при сохранении файла", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
-			base.Enabled = true;
-			base.Cursor = Cursors.Default;
+			Enabled = true;
+			Cursor = Cursors.Default;
 		}
 
 		private void button_FindDU43_Click(object sender, EventArgs e)
@@ -435,8 +423,7 @@ namespace Kamerton
 			// 4.4, "0540" overrides to 4.1, and the others show 4.3.
 			if (commPort_This.str_Received.StartsWith("!01SN03C1") || commPort_This.str_Received.StartsWith("!01SN03CB") || commPort_This.str_Received.StartsWith("!01SN03CE") || commPort_This.str_Received.StartsWith("!01SN03CD") || commPort_This.str_Received.StartsWith("!01SN0540"))
 			{
-				string str = commPort_This.str_Received.StartsWith("!01SN03CD") ? "4" : "3";
-				button_FindDU43.Text = "ДУ4." + str + " подсоединён.";
+				button_FindDU43.Text = "ДУ4." + (commPort_This.str_Received.StartsWith("!01SN03CD") ? "4" : "3") + " подсоединён.";
 				if (commPort_This.str_Received.StartsWith("!01SN0540"))
 				{
 					button_FindDU43.Text = "ДУ4.1 подсоединён.";
@@ -481,7 +468,6 @@ namespace Kamerton
 			}
 			else
 			{
-				int num2 = 1;
 				if (!commPort_This.str_Received.StartsWith("!"))
 				{
 					MessageBox.Show("Чтение строки не выполнено по неизвестной причине\nОтветная строка:\n" + commPort_This.str_Received, "Ошибка чтения");
@@ -491,21 +477,20 @@ namespace Kamerton
 				else
 				{
 					labelStringCount.Text = commPort_This.str_Received.Substring(1, 2);
-					string text = commPort_This.str_Received;
+					string str_Reply = commPort_This.str_Received;
 					// The reply is "!" + two hex digits for the count + a yyMMddHHmm stamp.
 					// "!1A2403151030" gives count 26 and the stamp 24-03-15 10:30. A reply shorter
 					// than 14 chars gets a fixed stamp and keeps its count.
-					string s = text.Substring(1, 2);
-					num2 = int.Parse(s, NumberStyles.HexNumber);
-					if (text.Length < 14)
+					string str_Count = str_Reply.Substring(1, 2);
+					int int_Count = int.Parse(str_Count, NumberStyles.HexNumber);
+					if (str_Reply.Length < 14)
 					{
-						text = "!" + s + "9110251200";
+						str_Reply = "!" + str_Count + "9110251200";
 					}
-					string s2 = text.Substring(3, 10);
-					DateTime t = DateTime.ParseExact(s2, "yyMMddHHmm", null, DateTimeStyles.AssumeLocal);
+					DateTime dt_Written = DateTime.ParseExact(str_Reply.Substring(3, 10), "yyMMddHHmm", null, DateTimeStyles.AssumeLocal);
 					// A stamp not older than WriteDT means the list is current, so No is the
 					// default there. Every branch of this method ends the application.
-					if (t >= WriteDT)
+					if (dt_Written >= WriteDT)
 					{
 						if (DialogResult.Yes == MessageBox.Show("Список устройств НЕ нуждается в обновлении!\n\nОбновить список устройств?\n\nОбязательно дождитесь окна, извещающего о завершении обновления.\n\nПри отказе от обновления работа с программой сразу будет завершена.", "Надо принять решение", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2))
 						{
@@ -546,26 +531,26 @@ namespace Kamerton
 
 		private void buttonSaveList_Click(object sender, EventArgs e)
 		{
-			string text = (string)DevList.DeviceTable.Rows[0]["Notes"];
-			string text2 = "FileCode" + textBox_FileName.Text;
+			string str_Notes = (string)DevList.DeviceTable.Rows[0]["Notes"];
+			string str_FileCode = "FileCode" + textBox_FileName.Text;
 			// The file name is kept in Notes of row 0 after a "FileCode" marker. Short Notes
 			// ("abc") with a name of 10+ chars gets "abcFileCode<name>". Otherwise the text from
 			// the marker on is replaced, or the whole Notes is overwritten if there is no marker.
 			// Row 0 must exist.
-			if (text.Length <= 5 && textBox_FileName.Text.Length >= 10)
+			if (str_Notes.Length <= 5 && textBox_FileName.Text.Length >= 10)
 			{
-				DevList.DeviceTable.Rows[0]["Notes"] = text + text2;
+				DevList.DeviceTable.Rows[0]["Notes"] = str_Notes + str_FileCode;
 			}
 			else
 			{
-				int num = text.IndexOf("FileCode");
-				if (num >= 0)
+				int int_FileCodeIndex = str_Notes.IndexOf("FileCode");
+				if (int_FileCodeIndex >= 0)
 				{
-					DevList.DeviceTable.Rows[0]["Notes"] = text.Remove(num) + text2;
+					DevList.DeviceTable.Rows[0]["Notes"] = str_Notes.Remove(int_FileCodeIndex) + str_FileCode;
 				}
 				else
 				{
-					DevList.DeviceTable.Rows[0]["Notes"] = text2;
+					DevList.DeviceTable.Rows[0]["Notes"] = str_FileCode;
 				}
 			}
 			DevList.DeviceTable.WriteXml(str_DeviceListFileName);
@@ -587,7 +572,7 @@ namespace Kamerton
 
 		private void UpdateDeviceList()
 		{
-			base.Cursor = Cursors.WaitCursor;
+			Cursor = Cursors.WaitCursor;
 			ProgressBar progressBar = new ProgressBar();
 			progressBar.Show();
 			progressBar.progressBar_DeviceList.Value = 0;
@@ -611,34 +596,31 @@ namespace Kamerton
 					progressBar.progressBar_DeviceList.Value = i * progressBar.progressBar_DeviceList.Maximum / Math.Max(DevList.DeviceTable.Rows.Count - 1, 1);
 					if (DevList.DeviceTable.Rows[i]["DeviceID"] != DBNull.Value)
 					{
-						string str = (string)DevList.DeviceTable.Rows[i]["DeviceID"];
-						str = ((DevList.DeviceTable.Rows[i]["ModelSymbol"] != DBNull.Value) ? (str + (string)DevList.DeviceTable.Rows[i]["ModelSymbol"]) : (str + "0"));
+						string str_Line = (string)DevList.DeviceTable.Rows[i]["DeviceID"];
+						str_Line += DevList.DeviceTable.Rows[i]["ModelSymbol"] != DBNull.Value ? (string)DevList.DeviceTable.Rows[i]["ModelSymbol"] : "0";
 						// The line is DeviceID + ModelSymbol (or "0") + one hex digit from Bit3=8,
 						// Bit2=4, Bit1=2 + "00" + name. DeviceID "12" with Bit3 and Bit1 gives
 						// "120A00<name>". Rows without DeviceID are skipped.
-						byte value = 0;
-						byte value2 = 0;
-						byte value3 = 0;
+						byte flags = 0;
 						if (DevList.DeviceTable.Rows[i]["Bit3"] != DBNull.Value && (bool)DevList.DeviceTable.Rows[i]["Bit3"])
 						{
-							value = 8;
+							flags = 8;
 						}
 						if (DevList.DeviceTable.Rows[i]["Bit2"] != DBNull.Value && (bool)DevList.DeviceTable.Rows[i]["Bit2"])
 						{
-							value += 4;
+							flags += 4;
 						}
 						if (DevList.DeviceTable.Rows[i]["Bit1"] != DBNull.Value && (bool)DevList.DeviceTable.Rows[i]["Bit1"])
 						{
-							value += 2;
+							flags += 2;
 						}
-						string text = str + value.ToString("X") + value2.ToString("X") + value3.ToString("X");
-						string str2 = text + (string)DevList.DeviceTable.Rows[i]["AnnaDeviceName"];
+						str_Line += flags.ToString("X") + "00" + (string)DevList.DeviceTable.Rows[i]["AnnaDeviceName"];
 						commPort_This.str_Received = "";
-						commPort_This.TransmitTX("#H" + str2, 3500);
+						commPort_This.TransmitTX("#H" + str_Line, 3500);
 						commPort_This.Waiting(4000);
 						if (commPort_This.str_Received.StartsWith("?"))
 						{
-							MessageBox.Show("На строке списка устройств \n" + str2 + " \nпроизошла ошибка!", "Ошибка записи");
+							MessageBox.Show("На строке списка устройств \n" + str_Line + " \nпроизошла ошибка!", "Ошибка записи");
 						}
 						else
 						{
@@ -673,7 +655,7 @@ namespace Kamerton
 			{
 				MessageBox.Show("При начале записи строки получен неожиданный ответ:\n" + commPort_This.str_Received, "Ошибка при начале записи");
 			}
-			base.Cursor = Cursors.Default;
+			Cursor = Cursors.Default;
 			progressBar.Close();
 		}
 
@@ -696,32 +678,28 @@ namespace Kamerton
 			}
 			else
 			{
-				base.Enabled = false;
+				Enabled = false;
 				string actualAddress = GetActualAddress();
-				string text = "(учёт не поддерживается)";
-				string text2 = text;
-				int num = 0;
-				int num2 = 0;
-				string text3 = ReadProgramID(actualAddress);
+				string str_AllTime = "(учёт не поддерживается)";
+				string str_ActiveTime = str_AllTime;
+				string str_ProgramID = ReadProgramID(actualAddress);
 				AnswerCmd("!" + actualAddress + "F1", out string answer);
-				num = ReadAllWorkingTime(actualAddress);
+				int int_AllMinutes = ReadAllWorkingTime(actualAddress);
 				// Counters are in minutes, and zero or less keeps the "not supported" text. 1234
 				// gives "20:34". Minutes are not padded, so 65 gives "1:5".
-				if (num > 0)
+				if (int_AllMinutes > 0)
 				{
-					TimeSpan timeSpan = TimeSpan.FromMinutes(num);
-					double num3 = Math.Floor(timeSpan.TotalHours);
-					text = num3.ToString("#0") + ":" + timeSpan.Minutes.ToString("#0");
+					TimeSpan timeSpan = TimeSpan.FromMinutes(int_AllMinutes);
+					str_AllTime = Math.Floor(timeSpan.TotalHours).ToString("#0") + ":" + timeSpan.Minutes.ToString("#0");
 				}
-				num2 = ReadWorkingTime(actualAddress);
-				if (num2 > 0)
+				int int_ActiveMinutes = ReadWorkingTime(actualAddress);
+				if (int_ActiveMinutes > 0)
 				{
-					TimeSpan timeSpan2 = TimeSpan.FromMinutes(num2);
-					double num4 = Math.Floor(timeSpan2.TotalHours);
-					text2 = num4.ToString("#0") + ":" + timeSpan2.Minutes.ToString("#0");
+					TimeSpan timeSpan = TimeSpan.FromMinutes(int_ActiveMinutes);
+					str_ActiveTime = Math.Floor(timeSpan.TotalHours).ToString("#0") + ":" + timeSpan.Minutes.ToString("#0");
 				}
-				MessageBox.Show("Прошивка устройства по выделенному адресу " + text3 + ".\nВерсия прошивки устройства " + answer + ".\n\nВремя наработки, час:мин\nобщее " + text + "\nвремя активной защиты " + text2, "Информация об устройстве", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				base.Enabled = true;
+				MessageBox.Show("Прошивка устройства по выделенному адресу " + str_ProgramID + ".\nВерсия прошивки устройства " + answer + ".\n\nВремя наработки, час:мин\nобщее " + str_AllTime + "\nвремя активной защиты " + str_ActiveTime, "Информация об устройстве", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				Enabled = true;
 			}
 		}
 
@@ -732,9 +710,9 @@ namespace Kamerton
 
 		private void button_UpDateControlState_Click(object sender, EventArgs e)
 		{
-			base.Enabled = false;
+			Enabled = false;
 			UpDateControlState();
-			base.Enabled = true;
+			Enabled = true;
 		}
 	}
 }
