@@ -81,7 +81,7 @@ namespace Kamerton
             {
                 string str_temp = str_StateResponse.Substring(3);
                 string str_curr = str_temp.Substring(0, 1);
-                checkBox_IsDHCPClient.Checked = str_curr == "1" ? true : false;
+                checkBox_IsDHCPClient.Checked = str_curr == "1";
                 // Skips "ok," (indices 0-2), the one-character DHCP flag (index 3) and its
                 // separator (index 4), so the MAC field starts at index 5. Example:
                 // "ok,1,001122334455,..." gives "001122334455,...".
@@ -518,7 +518,7 @@ namespace Kamerton
                 // Substring(3, 1) throw.
                 string str_temp = str_StateResponse.Substring(3, 1);
                 checkBox_EthernetEnabled.CheckedChanged -= checkBox_EthernetEnabled_CheckedChanged;
-                checkBox_EthernetEnabled.Checked = ((str_temp == "1") ? true : false);
+                checkBox_EthernetEnabled.Checked = str_temp == "1";
                 checkBox_EthernetEnabled.CheckedChanged += checkBox_EthernetEnabled_CheckedChanged;
             }
             else

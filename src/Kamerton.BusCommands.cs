@@ -466,7 +466,7 @@ namespace Kamerton
 			// "!12"+"3"+"2" gives "!1232".
 			if(ProgID == "043A")
 				str_Cmd="!"+str_Nn+str_Volume+"2";
-			bool flag244=true;
+			bool bool_RegisterPicked=true;
 			if (ProgID == "0450"||   
 			    ProgID == "0453"||  
 			    ProgID == "0455"||   
@@ -483,10 +483,10 @@ namespace Kamerton
 			    ProgID == "052A"||   
 			    ProgID == "052C"||   
 			    ProgID == "0531"   )
-				flag244=NoAnswerCmd("!"+str_Nn+"02");
+				bool_RegisterPicked=NoAnswerCmd("!"+str_Nn+"02");
 			// For the 16-ID group the volume command is sent only if "!Nn02" succeeded. && skips
 			// it otherwise.
-			return (flag244 && NoAnswerCmd(str_Cmd));
+			return bool_RegisterPicked && NoAnswerCmd(str_Cmd);
 		}
 		internal bool WriteModelNum(string str_Nn, string str_Model)
 		{
@@ -598,39 +598,38 @@ namespace Kamerton
 				                        "Недопустимое состояние системы");
 				return false;
 			}
-			bool bool_Ret=true;
-			bool_Ret=NoAnswerCmd("!" +str_Nn + "1E");
-			List<string> _lst_Dublicate=new List<string>();
-			int _i_Sertice=HowManyInRow(9);
+			bool bool_Ret=NoAnswerCmd("!" +str_Nn + "1E");
+			List<string> _lst_Duplicate=new List<string>();
+			int _i_Service=HowManyInRow(9);
 			// A failed "1E" or row poll leaves no mask to read.
-			if(!bool_Ret || _i_Sertice<0)
+			if(!bool_Ret || _i_Service<0)
 				return false;
 			// Bit i of the row-9 mask marks service address "9i", so a mask of 5 gives "90" and
 			// "92". The first address found takes over Nn's existing row, and the rest get new
 			// rows.
-			BitVector32 bitVector32=new BitVector32(_i_Sertice);
+			BitVector32 bitVector32=new BitVector32(_i_Service);
 			int _i_Num=0;
 			for (int i=0; i<16; i++)
 			{
 				if(bitVector32[intArr_Bits[i]])
 				{
 					_i_Num++;
-					string _str_Sevice="9"+i.ToString("X1");
-					_lst_Dublicate.Add(_str_Sevice);
+					string _str_Service="9"+i.ToString("X1");
+					_lst_Duplicate.Add(_str_Service);
 					if(_i_Num==1)
 					{
-						pwrSrcDataSet.ChangeCurrAddress(_str_Sevice);
-						RefreshRowWithAddress(_str_Sevice);
+						pwrSrcDataSet.ChangeCurrAddress(_str_Service);
+						RefreshRowWithAddress(_str_Service);
 					}
 					else
 					{
-						AddRowIfNeed(_str_Sevice,true);
+						AddRowIfNeed(_str_Service,true);
 					}
 				}
 			}
 			if(bool_Free9xIsNeeded)
 			{
-				foreach (string _str_Sevice in _lst_Dublicate)
+				foreach (string _str_Service in _lst_Duplicate)
 				{
 					string _str_Free="FF";
 					// Each one moves to the lowest free address, or to "FF" when none is below
@@ -638,7 +637,7 @@ namespace Kamerton
 					int _i_MinAddr=GetMinFreeAddress();
 					if(_i_MinAddr<256)
 						_str_Free=_i_MinAddr.ToString("X2");
-					if(!ChangeAddress(_str_Sevice,_str_Free))
+					if(!ChangeAddress(_str_Service,_str_Free))
 						break;
 				}	
 			}
@@ -888,15 +887,15 @@ namespace Kamerton
 		internal bool IsDeviceEnabled()
 		{
 			string cmd="22";
-			string feed=",1\r";
+			string str_Expected=",1\r";
 			// A window title containing "30302)" switches to query "8" and expected reply ",4\r".
 			if(Text.Contains("30302)"))
 			{
 				cmd="8";
-				feed=",4\r";
+				str_Expected=",4\r";
 			}
 			string str_RSPMode = commPort_This.writeCommandBodyPauseReadAnswerLine(cmd);
-			return str_RSPMode.Contains(feed);
+			return str_RSPMode.Contains(str_Expected);
 		}
 		internal bool TrySetBlockState()
 		{

@@ -552,7 +552,7 @@ namespace Kamerton
             }
             else { Address = 1; }
 
-            bool checked_ = ProgID == "046A" || ProgID == "046C" || ProgID == "0487" || ProgID == "0488" ||
+            bool bool_IsPowerSupply = ProgID == "046A" || ProgID == "046C" || ProgID == "0487" || ProgID == "0488" ||
                     ProgID == "048B" || ProgID == "048D" || ProgID == "0510" || ProgID == "0513" || ProgID == "0515"
                     || ProgID == "0551" ||
                         ProgID == "0552" ||
@@ -567,7 +567,7 @@ namespace Kamerton
             // The label appears only for power supply IDs, and only when the class label does not
             // carry the "нет устройств" text written by CreateClassDescriptionByID. The serial
             // query is sent only in that case.
-            label_IP4OutVoltage.Visible = checked_ && !label_DeviceClass.Text.Contains("нет устройств");
+            label_IP4OutVoltage.Visible = bool_IsPowerSupply && !label_DeviceClass.Text.Contains("нет устройств");
             if (label_IP4OutVoltage.Visible)
             {
                 getIP4OutVoltage();
@@ -581,12 +581,11 @@ namespace Kamerton
             // this reply.
             commPort_This.DiscardInBuffer();
             commPort_This.WriteLine("3F");
-            int size = 16;
+            const int size = 16;
             byte[] buffer = new byte[size];
             // The wait is 12 * 16 = 192 ms. The calling thread is blocked for that time, and only
             // then does DoEvents let the form process messages.
-            int tm = 12 * size;
-            Thread.Sleep(tm /*ms*/); //это на завязку - проверка выхода файла или работы событий операционной системы
+            Thread.Sleep(12 * size /*ms*/); //это на завязку - проверка выхода файла или работы событий операционной системы
             System.Windows.Forms.Application.DoEvents();
             // Read returns as soon as some bytes are available, and the count it returns is not
             // kept. Bytes that do not arrive stay zero and decode as '\0' characters. If nothing
@@ -594,26 +593,19 @@ namespace Kamerton
             try { commPort_This.Read(buffer, 0, size); } catch (System.TimeoutException) { }
             // Code page 1251 uses one byte per character, so the decoded string is always 16
             // characters long.
-            Encoding encH16 = Encoding.GetEncoding(1251);
-            string str1251 = encH16.GetString(buffer);
-            if (str1251.StartsWith("ok,"))
+            string str_Answer = Encoding.GetEncoding(1251).GetString(buffer);
+            if (str_Answer.StartsWith("ok,"))
             {
                 // The reply is read as "ok,<value>,...". For "ok,24.5," the next comma is at index
                 // 7, so the length is 4 and the text is "24.5". Without a second comma, the value
                 // runs to the end of the 16 decoded characters.
-                int pos = str1251.IndexOf(",", 3); //может быть до 999999 с точкой
-                int val = 16;
-                if (pos > 0) val = pos - 3;
-                else
-                {
-                    val = str1251.Length - 3;
-                }
-                string volt = str1251.Substring(3, val);
+                int pos = str_Answer.IndexOf(",", 3); //может быть до 999999 с точкой
+                string volt = str_Answer.Substring(3, pos > 0 ? pos - 3 : str_Answer.Length - 3);
                 label_IP4OutVoltage.Text = "Напряжение на выходном разъёме " + volt + " В";
             }
             else
             {
-                ValtevikMsgBoxCall.ShowError("При запросе напряжения на выходном разъёме получен ошибочный ответ:\n" + str1251, "Нештатное поведение");
+                ValtevikMsgBoxCall.ShowError("При запросе напряжения на выходном разъёме получен ошибочный ответ:\n" + str_Answer, "Нештатное поведение");
             }
         }
 

@@ -236,7 +236,6 @@ namespace Kamerton
             if(pwrSrcDataSet.IsOnLine(str_AddrCell))
             {
                 string str_State = pwrSrcDataSet.CurrState;
-                string str_ProgID = pwrSrcDataSet.CurrProgramID;
 
                 string str_Content = "";
                 if (pwrSrcDataSet.CurrRow != null && !pwrSrcDataSet.CurrRow.IsDescriptionNull())
@@ -347,11 +346,11 @@ namespace Kamerton
         private void radioButton_Connect_Click(object sender, EventArgs e)
         {
             // The address is captured before the message box, which may let other events run.
-            string Address_ = Address.ToString("X2");
+            string str_Nn = Address.ToString("X2");
             Enabled = false;
             ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
 
-            UpdateRadioButtonsStates(Address_);
+            UpdateRadioButtonsStates(str_Nn);
 
             Enabled = true;
             Focus();
@@ -359,11 +358,11 @@ namespace Kamerton
 
         private void radioButton_Disconnect_Click(object sender, EventArgs e)
         {
-            string Address_ = Address.ToString("X2");
+            string str_Nn = Address.ToString("X2");
             Enabled = false;
             ValtevikMsgBoxCall.ShowMessage(str_TestVersionMassage, str_TestVersionTitle);
 
-            UpdateRadioButtonsStates(Address_);
+            UpdateRadioButtonsStates(str_Nn);
             
             Enabled = true;
             Focus();
@@ -372,7 +371,6 @@ namespace Kamerton
 
         internal bool AllSystemDiagnostic()
         {
-            DateTime dt_Begin = System.DateTime.Now;
             bool bool_Aux = true;
             // While this flag is true, the status text reports a poll of all addresses instead of
             // a single address.
@@ -403,11 +401,10 @@ namespace Kamerton
             information.Hide();
             ReBusEnabled(true);
 
-            int tempInt;
-            tempInt = GetMinFreeAddress();
-            if (tempInt < 256)
+            int int_MinFreeAddress = GetMinFreeAddress();
+            if (int_MinFreeAddress < 256)
             {
-                numericUpDown_NewAddress.Value = tempInt;
+                numericUpDown_NewAddress.Value = int_MinFreeAddress;
             }
 
             IsConfigDetermination = false;
@@ -417,8 +414,6 @@ namespace Kamerton
 
             UpdateIsOnline();
 
-            DateTime dt_End = System.DateTime.Now;
-            TimeSpan ts_ = dt_End - dt_Begin;
             fontNormal.Dispose();
             fontBold.Dispose();
             return bool_Aux;
@@ -452,11 +447,10 @@ namespace Kamerton
                 str_GlobalAddress = "00";
             }
             pwrSrcDataSet.CurrAddress = str_GlobalAddress;
-            string str_State = pwrSrcDataSet.CurrState;
             if (numericUpDown_Volume.BackColor == Color.Moccasin)
             {
                 // A Moccasin background marks an edited value that has not been sent. It is reset
-                // to Honeydew at 426, so nothing is sent twice. The level goes out as one hex
+                // to Honeydew below, so nothing is sent twice. The level goes out as one hex
                 // digit; 15 is sent as "F".
                 Volume(str_GlobalAddress, trackBar_Volume.Value.ToString("X1"));
             }
@@ -581,7 +575,6 @@ namespace Kamerton
                     str_GlobalAddress = "00";
                 }
                 pwrSrcDataSet.CurrAddress = str_GlobalAddress;
-                string str_State = pwrSrcDataSet.CurrState;
                 Timbre(str_GlobalAddress, trackBar_Timbre1.Value.ToString("X1"));
                 if (str_GlobalAddress == "00")
                 {
@@ -621,13 +614,10 @@ namespace Kamerton
                 str_GlobalAddress = "00";
             }
             pwrSrcDataSet.CurrAddress = str_GlobalAddress;
-            string str_State = pwrSrcDataSet.CurrState;
 
             ReadProfile(str_ActualAddress);
-            string answer_ = ReadVolume(str_ActualAddress);
-            ShowVolume(answer_);
-            answer_ = ReadTimbre(str_ActualAddress);
-            ShowTimbre(answer_);
+            ShowVolume(ReadVolume(str_ActualAddress));
+            ShowTimbre(ReadTimbre(str_ActualAddress));
 
             // For address 00, descriptions are rebuilt for every row whose program ID is in this
             // list. Otherwise only the current row is rebuilt. Reads above always go to the
@@ -870,8 +860,8 @@ namespace Kamerton
             // this value.
             ProgID = pwrSrcDataSet.CurrProgramID;
             // The maximum is set before Value is assigned, because a TrackBar throws when Value is
-            // outside its range. The spinner maximum is copied at 806 before 823 for the same
-            // reason.
+            // outside its range. The spinner maximum is copied before its Value is set, for the
+            // same reason.
             trackBar_Volume.Maximum = 9;
             if (ProgID == "041B" || ProgID == "041D" || ProgID == "041E")
             {
@@ -894,13 +884,11 @@ namespace Kamerton
             // reply, shows 0.
             if (str_Response.Length == 1)
             {
-                int int_Aux;
-                int_Aux = Int32.Parse(str_Response, NumberStyles.HexNumber);
-                trackBar_Volume.Value = int_Aux;
+                trackBar_Volume.Value = Int32.Parse(str_Response, NumberStyles.HexNumber);
                 if (ProgID == "0386" || ProgID == "0389" || ProgID == "038A")
                 {
                     UpdatetoolStripButton_ChanelXSilently(toolStripButton_Chanel2,
-                                                          pwrSrcDataSet.CurrVolume == "1" ? true : false);
+                                                          pwrSrcDataSet.CurrVolume == "1");
                     SyncChanXAndState();
                 }
             }
@@ -948,7 +936,7 @@ namespace Kamerton
                     pwrSrcDataSet.CurrProgramID == "038A")
                 {
                     UpdatetoolStripButton_ChanelXSilently(toolStripButton_Chanel1,
-                                                          pwrSrcDataSet.CurrTimbre == "1" ? true : false);
+                                                          pwrSrcDataSet.CurrTimbre == "1");
                     SyncChanXAndState();
                 }
             }

@@ -688,7 +688,6 @@ namespace Kamerton
 			ReBusEnabled(false);
 			string adrOld = GetActualAddress();
 			pwrSrcDataSet.CurrAddress = adrOld;
-			string stNew = pwrSrcDataSet.CurrState;
 			NnStop(adrOld);
 			#region Текущие модели устройств в которых есть флаг мигания при выключении
 			// These models blink when switched off, as the region heading says, so the state is
@@ -737,7 +736,6 @@ namespace Kamerton
 			ReBusEnabled(false);
 			string adrOld = GetActualAddress();
 			pwrSrcDataSet.CurrAddress = adrOld;
-			string stNew = pwrSrcDataSet.CurrState;
 			// Текущие модели устройств в которых есть флаги отключения защиты - 0436, 0439, 043A, 0493, 0495, 0496
 			if (ProgID == "0436" || ProgID == "0439" || ProgID == "043A" ||
 				ProgID == "0493" || ProgID == "0495" || ProgID == "0496")
