@@ -124,8 +124,8 @@ namespace Kamerton
                     {
                         string str_sip1 = str_temp.Substring(0, ind_Terminator2);
                         int int_sip1 = 0;
-                        bool x = int.TryParse(str_sip1, out int_sip1);
-                        if (x)
+                        bool bool_Parsed = int.TryParse(str_sip1, out int_sip1);
+                        if (bool_Parsed)
                         {
                             // The parsed number must lie within the control's Minimum..Maximum
                             // range (0..255 here), or setting Value throws. TryParse succeeding
@@ -143,8 +143,8 @@ namespace Kamerton
 
                         string str_sip2 = str_temp.Substring(ind_Terminator2 + 1, ind_Terminator3 - ind_Terminator2 - 1);
                         int int_sip2 = 0;
-                        x = int.TryParse(str_sip2, out int_sip2);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_sip2, out int_sip2);
+                        if (bool_Parsed)
                         {
                             numericUpDown_sip2.Value = int_sip2;
                         }
@@ -156,8 +156,8 @@ namespace Kamerton
 
                         string str_sip3 = str_temp.Substring(ind_Terminator3 + 1, ind_Terminator4 - ind_Terminator3 - 1);
                         int int_sip3 = 0;
-                        x = int.TryParse(str_sip3, out int_sip3);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_sip3, out int_sip3);
+                        if (bool_Parsed)
                         {
                             numericUpDown_sip3.Value = int_sip3;
                         }
@@ -169,8 +169,8 @@ namespace Kamerton
 
                         string str_sip4 = str_temp.Substring(ind_Terminator4 + 1, ind_Terminator1 - ind_Terminator4 - 1);
                         int int_sip4 = 0;
-                        x = int.TryParse(str_sip4, out int_sip4);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_sip4, out int_sip4);
+                        if (bool_Parsed)
                         {
                             numericUpDown_sip4.Value = int_sip4;
                         }
@@ -200,8 +200,8 @@ namespace Kamerton
                     {
                         string str_gwip1 = str_temp.Substring(0, ind_Terminator2);
                         int int_gwip1 = 0;
-                        bool x = int.TryParse(str_gwip1, out int_gwip1);
-                        if (x)
+                        bool bool_Parsed = int.TryParse(str_gwip1, out int_gwip1);
+                        if (bool_Parsed)
                         {
                             numericUpDown_gwip1.Value = int_gwip1;
                         }
@@ -213,8 +213,8 @@ namespace Kamerton
 
                         string str_gwip2 = str_temp.Substring(ind_Terminator2 + 1, ind_Terminator3 - ind_Terminator2 - 1);
                         int int_gwip2 = 0;
-                        x = int.TryParse(str_gwip2, out int_gwip2);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_gwip2, out int_gwip2);
+                        if (bool_Parsed)
                         {
                             numericUpDown_gwip2.Value = int_gwip2;
                         }
@@ -226,8 +226,8 @@ namespace Kamerton
 
                         string str_gwip3 = str_temp.Substring(ind_Terminator3 + 1, ind_Terminator4 - ind_Terminator3 - 1);
                         int int_gwip3 = 0;
-                        x = int.TryParse(str_gwip3, out int_gwip3);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_gwip3, out int_gwip3);
+                        if (bool_Parsed)
                         {
                             numericUpDown_gwip3.Value = int_gwip3;
                         }
@@ -239,8 +239,8 @@ namespace Kamerton
 
                         string str_gwip4 = str_temp.Substring(ind_Terminator4 + 1, ind_Terminator1 - ind_Terminator4 - 1);
                         int int_gwip4 = 0;
-                        x = int.TryParse(str_gwip4, out int_gwip4);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_gwip4, out int_gwip4);
+                        if (bool_Parsed)
                         {
                             numericUpDown_gwip4.Value = int_gwip4;
                         }
@@ -268,8 +268,8 @@ namespace Kamerton
                     {
                         string str_sn1 = str_temp.Substring(0, ind_Terminator2);
                         int int_sn1 = 0;
-                        bool x = int.TryParse(str_sn1, out int_sn1);
-                        if (x)
+                        bool bool_Parsed = int.TryParse(str_sn1, out int_sn1);
+                        if (bool_Parsed)
                         {
                             numericUpDown_sn1.Value = int_sn1;
                         }
@@ -281,8 +281,8 @@ namespace Kamerton
 
                         string str_sn2 = str_temp.Substring(ind_Terminator2 + 1, ind_Terminator3 - ind_Terminator2 - 1);
                         int int_sn2 = 0;
-                        x = int.TryParse(str_sn2, out int_sn2);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_sn2, out int_sn2);
+                        if (bool_Parsed)
                         {
                             numericUpDown_sn2.Value = int_sn2;
                         }
@@ -294,8 +294,8 @@ namespace Kamerton
 
                         string str_sn3 = str_temp.Substring(ind_Terminator3 + 1, ind_Terminator4 - ind_Terminator3 - 1);
                         int int_sn3 = 0;
-                        x = int.TryParse(str_sn3, out int_sn3);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_sn3, out int_sn3);
+                        if (bool_Parsed)
                         {
                             numericUpDown_sn3.Value = int_sn3;
                         }
@@ -307,8 +307,8 @@ namespace Kamerton
 
                         string str_sn4 = str_temp.Substring(ind_Terminator4 + 1, ind_Terminator1 - ind_Terminator4 - 1);
                         int int_sn4 = 0;
-                        x = int.TryParse(str_sn4, out int_sn4);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_sn4, out int_sn4);
+                        if (bool_Parsed)
                         {
                             numericUpDown_sn4.Value = int_sn4;
                         }
@@ -338,8 +338,8 @@ namespace Kamerton
                     {
                         string str_dns1 = str_temp.Substring(0, ind_Terminator2);
                         int int_dns1 = 0;
-                        bool x = int.TryParse(str_dns1, out int_dns1);
-                        if (x)
+                        bool bool_Parsed = int.TryParse(str_dns1, out int_dns1);
+                        if (bool_Parsed)
                         {
                             numericUpDown_dns1.Value = int_dns1;
                         }
@@ -351,8 +351,8 @@ namespace Kamerton
 
                         string str_dns2 = str_temp.Substring(ind_Terminator2 + 1, ind_Terminator3 - ind_Terminator2 - 1);
                         int int_dns2 = 0;
-                        x = int.TryParse(str_dns2, out int_dns2);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_dns2, out int_dns2);
+                        if (bool_Parsed)
                         {
                             numericUpDown_dns2.Value = int_dns2;
                         }
@@ -364,8 +364,8 @@ namespace Kamerton
 
                         string str_dns3 = str_temp.Substring(ind_Terminator3 + 1, ind_Terminator4 - ind_Terminator3 - 1);
                         int int_dns3 = 0;
-                        x = int.TryParse(str_dns3, out int_dns3);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_dns3, out int_dns3);
+                        if (bool_Parsed)
                         {
                             numericUpDown_dns3.Value = int_dns3;
                         }
@@ -377,8 +377,8 @@ namespace Kamerton
 
                         string str_dns4 = str_temp.Substring(ind_Terminator4 + 1, ind_Terminator5 - ind_Terminator4 - 1);
                         int int_dns4 = 0;
-                        x = int.TryParse(str_dns4, out int_dns4);
-                        if (x)
+                        bool_Parsed = int.TryParse(str_dns4, out int_dns4);
+                        if (bool_Parsed)
                         {
                             numericUpDown_dns4.Value = int_dns4;
                         }
@@ -464,8 +464,7 @@ namespace Kamerton
                 char ch = str_Original[i];
                 if (!char.IsNumber(ch))
                 {
-                    // "A"[0] and the others are simply the char literals 'A' to 'F'.
-                    if (ch != "A"[0] && ch != "B"[0] && ch != "C"[0] && ch != "D"[0] && ch != "E"[0] && ch != "F"[0])
+                    if (ch != 'A' && ch != 'B' && ch != 'C' && ch != 'D' && ch != 'E' && ch != 'F')
                     {
                         return false;
                     }

@@ -490,8 +490,7 @@ namespace Kamerton
             } 
             while (true);
             // Bytes are decoded with code page 1251.
-            System.Text.Encoding oEncDos = System.Text.Encoding.GetEncoding(1251);
-            return oEncDos.GetString(answer, 0, read);
+            return System.Text.Encoding.GetEncoding(1251).GetString(answer, 0, read);
         }
 
         /// <summary>
