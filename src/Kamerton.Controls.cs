@@ -636,7 +636,7 @@ namespace Kamerton
 
         #region RS3
         /// <summary>
-        /// Readio buttons and ToggleButton states.
+        /// Radio buttons and ToggleButton states.
         /// </summary>
         /// <param name="str_OldNn">
         /// Address of the device whose data is read before the states are shown.

@@ -461,8 +461,8 @@ namespace Kamerton
         private void ShowRowsCount()
         {
             // Выводим на экран количество записей
-            int ntrackCount = pwrSrcDataSet.SystemContent.Rows.Count;
-            string strntrackCount = ntrackCount.ToString();
+            int int_RowCount = pwrSrcDataSet.SystemContent.Rows.Count;
+            string str_RowCount = int_RowCount.ToString();
 
             string strOneRowFormat = " адрес";
             string strFourRowFormat = " адреса";
@@ -470,29 +470,29 @@ namespace Kamerton
 
             string strRowFormat = strElseRowFormat;
             string strPrefix = "Занят ";
-            string strCurPrefex = "Занято ";
-            string strPrefixResult = strCurPrefex;
+            string strCurPrefix = "Занято ";
+            string strPrefixResult = strCurPrefix;
             // Russian plural forms. 1 and 21 give "Занят … адрес", while 11 falls through to
             // "Занято 11 адресов".
-            if (strntrackCount.EndsWith("1") && ntrackCount != 11)
+            if (str_RowCount.EndsWith("1") && int_RowCount != 11)
             {
                 strRowFormat = strOneRowFormat;
                 strPrefixResult = strPrefix;
             }
             else
             {
-                if (strntrackCount.EndsWith("2") || strntrackCount.EndsWith("3") ||
-                    strntrackCount.EndsWith("4"))
+                if (str_RowCount.EndsWith("2") || str_RowCount.EndsWith("3") ||
+                    str_RowCount.EndsWith("4"))
                 {
                     // Counts 12 to 14 end in 2 to 4 but take "адресов". The range check keeps them
                     // out: 3 gives "адреса", 13 gives "адресов", 22 gives "адреса".
-                    if (ntrackCount < 5 || ntrackCount > 20)
+                    if (int_RowCount < 5 || int_RowCount > 20)
                     {
                         strRowFormat = strFourRowFormat;
                     }
                 }
             }
-            toolStripStatusLabel_AddressBusyCount.Text = strPrefixResult + strntrackCount + strRowFormat;
+            toolStripStatusLabel_AddressBusyCount.Text = strPrefixResult + str_RowCount + strRowFormat;
         }
         private void SyncOldTargetAndDGs(object sender)
         {
@@ -509,18 +509,16 @@ namespace Kamerton
             // The wait is 12 ms per expected byte, 24 × 12 = 288 ms, before reading.
             // SerialPort.Read still blocks until at least one byte arrives or ReadTimeout throws;
             // then the title gets no serial number.
-            int sleepOn = 12 * PortInBufferSize;
-            Thread.Sleep(sleepOn);
+            Thread.Sleep(12 * PortInBufferSize);
             Application.DoEvents();
             // Read may return fewer than 24 bytes. The unfilled tail stays zero and decodes as
             // '\0' characters in StrAnswer.
             try { commPort_This.Read(InBuffer, 0, PortInBufferSize); } catch (System.TimeoutException) { }
-            Encoding DefSystemEncoding = Encoding.GetEncoding(1251);
-            string StrAnswer = DefSystemEncoding.GetString(InBuffer);
+            string StrAnswer = Encoding.GetEncoding(1251).GetString(InBuffer);
             if (StrAnswer.StartsWith("ok,"))
             {
                 int index_Of_N = StrAnswer.IndexOf("\r");
-                int strlength = 20;
+                int strlength;
                 if (index_Of_N > 0)
                 {
                     // The reply is "ok," followed by the serial and "\r". For "ok,12345\r" the

@@ -552,7 +552,7 @@ namespace Kamerton
             }
             else { Address = 1; }
 
-            bool bool_IsPowerSupply = ProgID == "046A" || ProgID == "046C" || ProgID == "0487" || ProgID == "0488" ||
+            bool bool_IsModelWithIP4_Part = ProgID == "046A" || ProgID == "046C" || ProgID == "0487" || ProgID == "0488" ||
                     ProgID == "048B" || ProgID == "048D" || ProgID == "0510" || ProgID == "0513" || ProgID == "0515"
                     || ProgID == "0551" ||
                         ProgID == "0552" ||
@@ -567,7 +567,7 @@ namespace Kamerton
             // The label appears only for power supply IDs, and only when the class label does not
             // carry the "нет устройств" text written by CreateClassDescriptionByID. The serial
             // query is sent only in that case.
-            label_IP4OutVoltage.Visible = bool_IsPowerSupply && !label_DeviceClass.Text.Contains("нет устройств");
+            label_IP4OutVoltage.Visible = bool_IsModelWithIP4_Part && !label_DeviceClass.Text.Contains("нет устройств");
             if (label_IP4OutVoltage.Visible)
             {
                 getIP4OutVoltage();

@@ -39,7 +39,7 @@ namespace Kamerton
           // row.
           if (str_OldAddress[0] != '9')
             { // меняем первый разряд на 9 если надо
-              result = ChangeFirstDigit(str_OldAddress, '9'.ToString());
+              result = ChangeFirstDigit(str_OldAddress, "9");
             }
           else
             {
