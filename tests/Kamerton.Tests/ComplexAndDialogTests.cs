@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Kamerton.Tests
 {
-    /// <summary>Jobs 16 to 21: the "Complex" tab and the dialogs.</summary>
+    /// <summary>The "Complex" tab and the dialogs.</summary>
     public class ComplexAndDialogTests
     {
         [Fact]

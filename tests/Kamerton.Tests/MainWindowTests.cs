@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Kamerton.Tests
 {
-    /// <summary>Jobs 3 to 15: the "Customize" tab, the toolbar and the menu.</summary>
+    /// <summary>The "Customize" tab, the toolbar and the menu.</summary>
     public class MainWindowTests
     {
         private static PwrSrcDataSet.SystemContentRow Row(Rig rig, string address)

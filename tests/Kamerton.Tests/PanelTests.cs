@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Kamerton.Tests
 {
-    /// <summary>Job 22: the device-list editor of a ДУ-4.x panel.</summary>
+    /// <summary>The device-list editor of a ДУ-4.x panel.</summary>
     public class PanelTests
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Kamerton.Tests
 {
-    /// <summary>The rules the jobs rest on.</summary>
+    /// <summary>The reply parsing and address rules of the main window.</summary>
     public class RuleTests
     {
         private static void Fill(PwrSrcDataSet table, params int[] addresses)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Kamerton.Tests
 {
-    /// <summary>Job 1 (start), 2 (close) and 23 (Стек-НС3 unit).</summary>
+    /// <summary>Start, close and a Стек-НС3 unit.</summary>
     public class StartTests
     {
         [Fact]
