@@ -16,7 +16,7 @@ namespace Kamerton
 		public        string str_Received                 = "";
 		//======================================================
 		public int    int_BaudRate                        = 2400;
-		public bool   bool_ReplayIsNeeded;
+		public bool   bool_ReplyIsNeeded;
 		public bool   bool_IsBusy;
 		public bool   bool_DiscardInBufferIsNeeded        = true;
 		//======================================================
@@ -47,7 +47,7 @@ namespace Kamerton
 		private void CommPort_event_DataTransmitted(Rs232 Source, string str_Message)
 		{
 			// With no reply expected, the command is complete as soon as the write is done.
-			if(bool_ReplayIsNeeded == false)
+			if(bool_ReplyIsNeeded == false)
 			{
 				bool_IsBusy             = false;
 				return;
@@ -61,7 +61,7 @@ namespace Kamerton
 			str_Received = str_ReadingLine;
 			if(bool_DiscardInBufferIsNeeded)
 				DiscardInBuffer();
-			bool_ReplayIsNeeded = false;
+			bool_ReplyIsNeeded = false;
 			bool_IsBusy         = false;
 		}
 
@@ -72,7 +72,7 @@ namespace Kamerton
 			Valtevik.Forms.ValtevikMsgBoxCall.ShowError
 			("Истекло время ожидания ответа от COM-порта.", "Аварийная ситуация!!!");
 			bool_IsBusy         = false;
-			bool_ReplayIsNeeded = false;
+			bool_ReplyIsNeeded = false;
 		}
 
 		//======================================================
@@ -146,15 +146,15 @@ namespace Kamerton
 		{
 			// Starts as one empty entry so the error text below has an array to list if
 			// GetPortNames throws.
-			string[] res   = new string[1]; res[0] = "";
+			string[] strArr_PortNames   = new string[1]; strArr_PortNames[0] = "";
             try
             {
-                res = SerialPort.GetPortNames();
+                strArr_PortNames = SerialPort.GetPortNames();
             }
             catch (Exception e)
             {
                 string str = "";
-				foreach (string tmp in res)
+				foreach (string tmp in strArr_PortNames)
                 {
                     str = str + tmp + "; ";
                 }
@@ -162,15 +162,14 @@ namespace Kamerton
 				Valtevik.Forms.ValtevikMsgBoxCall.ShowError
 				(	"При поиске COM-порта произошла ошибка." +
 					"\nНа запрос списка портов получен массив строк " +
-					str + ", длина которого = " + res.Length +
+					str + ", длина которого = " + strArr_PortNames.Length +
 					"\nСистемное сообщение:\n" + e.Message,
 					"Ошибка соединения с портами"
 				);
 
                 return;
             }
-            int res_Length = res.Length;
-			List<string> lst_Message = new List<string>(res_Length);
+            int int_PortCount = strArr_PortNames.Length;
 			// Keys are whole ID replies with the trailing "\r" added by the read. They must match
 			// str_Received exactly after the ID mapping.
 			Response_Description.Add("!01SN0481\r" , "Соната-ИП4.1 (арт. 30901)") ;
@@ -213,10 +212,10 @@ namespace Kamerton
 
 			//===============================================================================================
 			bool_MessageIsNeeded = false;
-			for(int int_Port_Index = 0; int_Port_Index < res_Length; int_Port_Index++ )
+			for(int int_Port_Index = 0; int_Port_Index < int_PortCount; int_Port_Index++ )
 			{
-				string str_Port_Name = res[int_Port_Index];
-				PortName             = res[int_Port_Index];
+				string str_Port_Name = strArr_PortNames[int_Port_Index];
+				PortName             = strArr_PortNames[int_Port_Index];
 				int_BaudRate = 2400;
 				bool bool_PortIsClosed = false;
 				// Each port is tried at 2400 baud first, then once at 57600. The loop ends after a
@@ -257,8 +256,6 @@ namespace Kamerton
 				foreach(KeyValuePair<string, string> keyValue in Kamerton.dict_S_IDNewKeyIDOldValue)
 					str_Received = str_Received.Replace(keyValue.Key, keyValue.Value);
 
-				// lst_Message is filled here but never read.
-				lst_Message.Add(str_Received + "=" + str_Port_Name);
 				PortIndex_Response.Add(int_Port_Index, str_Received);
 
 				bool bool_ContainsKey = false;
@@ -324,7 +321,7 @@ namespace Kamerton
 						}
 					if(bool_ContainsKey)
 						valtevikDevices.comboBox_ValtevikDevices.Items.Add
-						(Response_Description[keyValue.Value] + "[" + res[keyValue.Key] + "]");
+						(Response_Description[keyValue.Value] + "[" + strArr_PortNames[keyValue.Key] + "]");
 				}
 			}
 
@@ -360,8 +357,8 @@ namespace Kamerton
 			// the first port is chosen. A panel's port is already open and keeps its name.
 			try
 			{
-				if(res.Length > 0 && !IsOpen)
-					PortName = res[int_SelectedIndex];
+				if(strArr_PortNames.Length > 0 && !IsOpen)
+					PortName = strArr_PortNames[int_SelectedIndex];
 			}
 			catch(Exception e)
 			{
@@ -440,13 +437,13 @@ namespace Kamerton
 				// A negative time means the command is sent without expecting a reply.
 				if(int_MaxAnswerTime_ms < 0)
 				{
-					bool_ReplayIsNeeded = false;
+					bool_ReplyIsNeeded = false;
 					ReadTimeout         = 40;
 				}
 				else
 				{	
 					str_Received        = "";
-					bool_ReplayIsNeeded = true;
+					bool_ReplyIsNeeded = true;
 					WriteTimeout        = int_MaxAnswerTime_ms ;
 					ReadTimeout         = int_MaxAnswerTime_ms ;
 				}
@@ -460,7 +457,7 @@ namespace Kamerton
 				"\nСообщение системы: " + e.Message,   
 				"ComPort Ошибка исполнения операций");
 				bool_IsBusy         = false;
-				bool_ReplayIsNeeded = false;
+				bool_ReplyIsNeeded = false;
 				return false;
 			}
 			return true;
