@@ -68,16 +68,16 @@ namespace Kamerton
 					// DataTable.ReadXml, then the file is deleted. The file name is relative, so
 					// it lands in the current directory, which the guide button can switch to the
 					// startup folder.
-					var s = new System.Xml.XmlDocument();
-					s.LoadXml(Properties.Resources.DeviceListFile);
-					string paFi = "Temp" + str_DeviceListFileName;
-					var xmlt = new System.Xml.XmlTextWriter(paFi, null);
-					s.Save(xmlt);
+					var xmlDocument = new System.Xml.XmlDocument();
+					xmlDocument.LoadXml(Properties.Resources.DeviceListFile);
+					string str_TempFile = "Temp" + str_DeviceListFileName;
+					var xmlt = new System.Xml.XmlTextWriter(str_TempFile, null);
+					xmlDocument.Save(xmlt);
 					xmlt.Close();
 					Application.DoEvents();
 					Thread.Sleep(0);
-					DevList.DeviceTable.ReadXml(paFi);
-					File.Delete(paFi);
+					DevList.DeviceTable.ReadXml(str_TempFile);
+					File.Delete(str_TempFile);
 
 					// Requires the resource table to have at least one row whose Notes value is a
 					// string. An empty table, or DBNull there, throws before any column is set up.
