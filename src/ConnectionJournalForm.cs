@@ -34,18 +34,18 @@ namespace Kamerton
             // Owner must be a Kamerton, and its data set is the one saved, not this form's own.
             // This loop runs outside the try, so a failure here leaves the form disabled with the
             // wait cursor.
-            foreach (var loc_Row in (Owner as Kamerton).connectionJournalDataSet.ConnectionJournalDataTable.Rows)
+            foreach (ConnectionJournalDataSet.ConnectionJournalDataTableRow loc_Row in (Owner as Kamerton).connectionJournalDataSet.ConnectionJournalDataTable.Rows)
             {
-                loc_FileLines.Add(((ConnectionJournalDataSet.ConnectionJournalDataTableRow)loc_Row).Year + " || " +
-                    ((ConnectionJournalDataSet.ConnectionJournalDataTableRow)loc_Row).Month +  " || " +
-                    ((ConnectionJournalDataSet.ConnectionJournalDataTableRow)loc_Row).Day +    " || " +
-                    ((ConnectionJournalDataSet.ConnectionJournalDataTableRow)loc_Row).Hour +   " || " +
-                    ((ConnectionJournalDataSet.ConnectionJournalDataTableRow)loc_Row).Minute + " || " +
-                    ((ConnectionJournalDataSet.ConnectionJournalDataTableRow)loc_Row).Article + " || " +
-                    ((ConnectionJournalDataSet.ConnectionJournalDataTableRow)loc_Row).Serial +  " || " +
-                    ((ConnectionJournalDataSet.ConnectionJournalDataTableRow)loc_Row).Full +   " || " +
-                    ((ConnectionJournalDataSet.ConnectionJournalDataTableRow)loc_Row).Active + " || " +
-                    ((ConnectionJournalDataSet.ConnectionJournalDataTableRow)loc_Row).N + " || " );
+                loc_FileLines.Add(loc_Row.Year + " || " +
+                    loc_Row.Month + " || " +
+                    loc_Row.Day + " || " +
+                    loc_Row.Hour + " || " +
+                    loc_Row.Minute + " || " +
+                    loc_Row.Article + " || " +
+                    loc_Row.Serial + " || " +
+                    loc_Row.Full + " || " +
+                    loc_Row.Active + " || " +
+                    loc_Row.N + " || " );
             }
             try
             {
@@ -55,12 +55,12 @@ namespace Kamerton
                                 "успешно сохранён в папке СПО \"Камертон\".",
                                 "Успех при сохранении файла", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            catch (Exception e0)
+            catch (Exception exc)
             {
                 MessageBox.Show("При сохранении файла\n" + loc_FileName +
                     "\nпроизошла ошибка." +
-                    "\nСистемное сообщение:\n" + e0.Message +
-                    "\nСодержимое стека:\n" + e0.StackTrace,
+                    "\nСистемное сообщение:\n" + exc.Message +
+                    "\nСодержимое стека:\n" + exc.StackTrace,
                     "Ошибка при сохранении файла", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             // Reached after both success and a caught write error.
