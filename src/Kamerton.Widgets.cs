@@ -377,9 +377,6 @@ namespace Kamerton
             IsConfigDetermination = true;
             toolStripStatusLabel_Message.Text = "Какие адреса заняты?";
             toolStripStatusLabel_Message.Visible = true;
-            string strFontName = "Microsoft Sans Serif";
-            Font fontNormal = new Font(strFontName, 8.0f, FontStyle.Regular);
-            Font fontBold = new Font(strFontName, 9.0f, FontStyle.Bold);
 
             textBox_Alarm.Visible = false;
 
@@ -414,8 +411,6 @@ namespace Kamerton
 
             UpdateIsOnline();
 
-            fontNormal.Dispose();
-            fontBold.Dispose();
             return bool_Aux;
         }
 
